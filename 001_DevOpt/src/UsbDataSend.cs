@@ -731,7 +731,7 @@ namespace DevOpt
                     if (DataReceived != null)
                         DataReceived(write, recdata, commandId);
                     break;
-                case 0x2401://表演/场景功能修改固件指令
+                case 0x2501://表演/场景功能修改固件指令
                     AmAnalFun.AnalFctr(recdata);
                     if (DataReceived != null)
                         DataReceived(write, recdata, commandId);
