@@ -708,7 +708,7 @@ namespace AppClient
             this.lbl_Text = new WinCtls.MyLable();
             this.upText = new AppClient.UpDownText();
             this.p_Mix.SuspendLayout();
-            this.upText.BeginInit();
+            ((ISupportInitialize)this.upText).BeginInit();
             this.SuspendLayout();
             // 
             // tBar
@@ -817,7 +817,7 @@ namespace AppClient
             this.Size = new System.Drawing.Size(606, 60);
             this.p_Mix.ResumeLayout(false);
             this.p_Mix.PerformLayout();
-            this.upText.EndInit();
+            ((ISupportInitialize)this.upText).EndInit();
             this.ResumeLayout(false);
 
         }

@@ -149,7 +149,7 @@ namespace AppClient
 
         private float _delayValue = 0f;
 
-        private Font _textFont = new Font(System.Windows.Forms.SystemFonts.DefaultFont.FontFamily,9.5f, FontStyle.Bold);
+        private Font _textFont = new Font(System.Drawing.SystemFonts.DefaultFont.FontFamily,9.5f, FontStyle.Bold);
         private bool _readonly = false;
 
         private bool _linked = false;
