@@ -37,6 +37,7 @@ namespace AppClient
 
             UsbDataSend.DataReceived += DataReceived;
             UsbDataSend.DevLeaved += DevLeaved;
+            UsbDataSend.OnDeviceArrived += OnDeviceArrived;
             try
             {
                 string ipath = Application.StartupPath + "\\main.ico";
@@ -326,6 +327,7 @@ namespace AppClient
 
         private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason == CloseReason.ApplicationExitCall) return; // Mono's Application.Exit raises FormClosing again
             try
             {
                 this.tm.Enabled = false;

@@ -49,6 +49,7 @@ namespace AppClient
             // img
             // 
             this.img.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("img.ImageStream")));
+            this.img.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) }); // blank placeholders: the .resx holds no ImageStream
             this.img.TransparentColor = System.Drawing.Color.Transparent;
             this.img.Images.SetKeyName(0, "unmutenor.png");
             this.img.Images.SetKeyName(1, "mutenor.png");

@@ -221,6 +221,11 @@ namespace AppClient
                 _unit = value;
             }
         }
+        public int Places
+        {
+            get { return upText.Places; }
+            set { upText.Places = value; }
+        }
 
         #endregion
         #region"其他属性"

@@ -511,7 +511,7 @@ namespace FirmwareUpdate
         {
             // Only the first dropped file is used.
             string filePath = ((Array)e.Data.GetData(DataFormats.FileDrop)).GetValue(0).ToString();
-            string dirPath = filePath.Substring(0, filePath.LastIndexOf("\\"));
+            string dirPath = Path.GetDirectoryName(filePath);
             string fileName = filePath.Replace((dirPath + "\\"), "");
             // Accepts any name that contains ".bin" anywhere, not only as the extension.
             if (!fileName.Contains(".bin"))
