@@ -58,7 +58,7 @@ namespace AppClient
             this.pnl_Lbl.Controls.Add(this.lbl_Bp);
             this.pnl_Lbl.Location = new System.Drawing.Point(0, 237);
             this.pnl_Lbl.Name = "pnl_Lbl";
-            this.pnl_Lbl.Size = new System.Drawing.Size(50, 174);
+            this.pnl_Lbl.Size = new System.Drawing.Size(56, 174);
             this.pnl_Lbl.TabIndex = 1;
             // 
             // lbl_No
@@ -68,7 +68,7 @@ namespace AppClient
             this.lbl_No.ForeColor = System.Drawing.Color.DarkGray;
             this.lbl_No.Location = new System.Drawing.Point(0, 0);
             this.lbl_No.Name = "lbl_No";
-            this.lbl_No.Size = new System.Drawing.Size(50, 17);
+            this.lbl_No.Size = new System.Drawing.Size(56, 17);
             this.lbl_No.TabIndex = 0;
             this.lbl_No.Text = "频段";
             this.lbl_No.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -81,7 +81,7 @@ namespace AppClient
             this.lbl_Fc.ForeColor = System.Drawing.Color.DarkGray;
             this.lbl_Fc.Location = new System.Drawing.Point(0, 19);
             this.lbl_Fc.Name = "lbl_Fc";
-            this.lbl_Fc.Size = new System.Drawing.Size(50, 17);
+            this.lbl_Fc.Size = new System.Drawing.Size(56, 17);
             this.lbl_Fc.TabIndex = 1;
             this.lbl_Fc.Text = "频率(Hz)";
             this.lbl_Fc.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -94,7 +94,7 @@ namespace AppClient
             this.lbl_Q.ForeColor = System.Drawing.Color.DarkGray;
             this.lbl_Q.Location = new System.Drawing.Point(0, 38);
             this.lbl_Q.Name = "lbl_Q";
-            this.lbl_Q.Size = new System.Drawing.Size(50, 17);
+            this.lbl_Q.Size = new System.Drawing.Size(56, 17);
             this.lbl_Q.TabIndex = 2;
             this.lbl_Q.Text = "Q值";
             this.lbl_Q.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -107,7 +107,7 @@ namespace AppClient
             this.lbl_Gain.ForeColor = System.Drawing.Color.DarkGray;
             this.lbl_Gain.Location = new System.Drawing.Point(0, 57);
             this.lbl_Gain.Name = "lbl_Gain";
-            this.lbl_Gain.Size = new System.Drawing.Size(50, 17);
+            this.lbl_Gain.Size = new System.Drawing.Size(56, 17);
             this.lbl_Gain.TabIndex = 3;
             this.lbl_Gain.Text = "增益(dB)";
             this.lbl_Gain.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -120,7 +120,7 @@ namespace AppClient
             this.lbl_Bp.ForeColor = System.Drawing.Color.DarkGray;
             this.lbl_Bp.Location = new System.Drawing.Point(0, 149);
             this.lbl_Bp.Name = "lbl_Bp";
-            this.lbl_Bp.Size = new System.Drawing.Size(50, 17);
+            this.lbl_Bp.Size = new System.Drawing.Size(56, 17);
             this.lbl_Bp.TabIndex = 4;
             this.lbl_Bp.Text = "启用";
             this.lbl_Bp.TextAlign = System.Drawing.ContentAlignment.MiddleRight;

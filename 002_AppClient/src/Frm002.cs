@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Data;
 
 using DevOpt;
-using WinCtls;
 
 namespace AppClient
 {
@@ -156,7 +155,7 @@ namespace AppClient
         public void SetControl()
         {
             int h = (int)(174 * AppCommon.NewY);
-            int lw = (int)(50 * AppCommon.NewX);
+            int lw = (int)(56 * AppCommon.NewX);
             int top = ClientSize.Height - h - 2;
             int w = _bars.Count == 0 ? 0 : (ClientSize.Width - lw - 2) / _bars.Count;
             pic_Curve.SetBounds(2, 2, ClientSize.Width - 4, top - 4);

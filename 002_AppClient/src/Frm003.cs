@@ -341,8 +341,9 @@ namespace AppClient
         {
             MyBaseButton btn = sender as MyBaseButton;
 
-            // The menu opens just below the button that was clicked. type_Click reads
-            // SourceControl to tell whether HP or LP was meant.
+            // The menu opens just below the button that was clicked. type_Click reads the menu's
+            // Tag to tell whether HP or LP was meant (Mono leaves SourceControl null after Show).
+            pMenu_Type.Tag = btn;
             pMenu_Type.Show(btn, 0, btn.Height + 1);//show列出下拉菜单
         }
 
@@ -354,7 +355,7 @@ namespace AppClient
 
             ToolStripMenuItem type = sender as ToolStripMenuItem;
 
-            MyBaseButton ctlButton = pMenu_Type.SourceControl as MyBaseButton;
+            MyBaseButton ctlButton = pMenu_Type.Tag as MyBaseButton;
             ctlButton.Text = _dicTypeList[type.Name];
             ctlButton.Par = type.Name;
 
@@ -480,6 +481,7 @@ namespace AppClient
                 this.pMenu_Solpe.Width = item.Width+1;
             }
 
+            pMenu_Solpe.Tag = btn;
             pMenu_Solpe.Show(btn, 0, btn.Height + 1);//show列出下拉菜单
         }
 
@@ -490,7 +492,7 @@ namespace AppClient
             byte localchn = byte.Parse(_chn.Replace("Out", ""));
 
             ToolStripMenuItem slope = sender as ToolStripMenuItem;
-            MyBaseButton ctlButton = pMenu_Solpe.SourceControl as MyBaseButton;
+            MyBaseButton ctlButton = pMenu_Solpe.Tag as MyBaseButton;
 
             // The button text becomes the chosen slope, or "OFF". The non-OFF branch below builds
             // the type key from this text.

@@ -1033,13 +1033,15 @@ namespace AppClient
         private void btn_Unit_Click(object sender, EventArgs e)
         {
             MyBaseButton btn = sender as MyBaseButton;
+            pMenu_Delay.Tag = btn;
              pMenu_Delay.Show(btn,0,btn.Height+1);
         }
         private void unit_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem  item=sender as ToolStripMenuItem ;
-            // SourceControl is the button that opened pMenu_Delay in btn_Unit_Click.
-            MyBaseButton btn = pMenu_Delay.SourceControl as MyBaseButton ;
+            // Tag is the button that opened pMenu_Delay in btn_Unit_Click (Mono leaves
+            // SourceControl null after Show).
+            MyBaseButton btn = pMenu_Delay.Tag as MyBaseButton ;
             btn.Text = item.Text;
             string[] arr = item.Name.Split('_');
             // The unit is the part of the item name after "ts_": "ms", "cm" or "inch". It is saved

@@ -42,9 +42,9 @@ namespace AppClient
             // 
             this.lbl_Old.BackColor = System.Drawing.Color.Transparent;
             this.lbl_Old.ForeColor = System.Drawing.Color.DarkGray;
-            this.lbl_Old.Location = new System.Drawing.Point(6, 20);
+            this.lbl_Old.Location = new System.Drawing.Point(4, 20);
             this.lbl_Old.Name = "lbl_Old";
-            this.lbl_Old.Size = new System.Drawing.Size(110, 16);
+            this.lbl_Old.Size = new System.Drawing.Size(130, 16);
             this.lbl_Old.TabIndex = 0;
             this.lbl_Old.Text = "旧密码：";
             this.lbl_Old.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -54,9 +54,9 @@ namespace AppClient
             // 
             this.lbl_New.BackColor = System.Drawing.Color.Transparent;
             this.lbl_New.ForeColor = System.Drawing.Color.DarkGray;
-            this.lbl_New.Location = new System.Drawing.Point(6, 50);
+            this.lbl_New.Location = new System.Drawing.Point(4, 50);
             this.lbl_New.Name = "lbl_New";
-            this.lbl_New.Size = new System.Drawing.Size(110, 16);
+            this.lbl_New.Size = new System.Drawing.Size(130, 16);
             this.lbl_New.TabIndex = 1;
             this.lbl_New.Text = "新密码：";
             this.lbl_New.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -66,9 +66,9 @@ namespace AppClient
             // 
             this.lbl_New2.BackColor = System.Drawing.Color.Transparent;
             this.lbl_New2.ForeColor = System.Drawing.Color.DarkGray;
-            this.lbl_New2.Location = new System.Drawing.Point(6, 80);
+            this.lbl_New2.Location = new System.Drawing.Point(4, 80);
             this.lbl_New2.Name = "lbl_New2";
-            this.lbl_New2.Size = new System.Drawing.Size(110, 16);
+            this.lbl_New2.Size = new System.Drawing.Size(130, 16);
             this.lbl_New2.TabIndex = 2;
             this.lbl_New2.Text = "确认新密码：";
             this.lbl_New2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -76,26 +76,26 @@ namespace AppClient
             // 
             // txt_Old
             // 
-            this.txt_Old.Location = new System.Drawing.Point(120, 17);
+            this.txt_Old.Location = new System.Drawing.Point(136, 17);
             this.txt_Old.Name = "txt_Old";
             this.txt_Old.PasswordChar = '*';
-            this.txt_Old.Size = new System.Drawing.Size(120, 21);
+            this.txt_Old.Size = new System.Drawing.Size(110, 21);
             this.txt_Old.TabIndex = 3;
             // 
             // txt_New
             // 
-            this.txt_New.Location = new System.Drawing.Point(120, 47);
+            this.txt_New.Location = new System.Drawing.Point(136, 47);
             this.txt_New.Name = "txt_New";
             this.txt_New.PasswordChar = '*';
-            this.txt_New.Size = new System.Drawing.Size(120, 21);
+            this.txt_New.Size = new System.Drawing.Size(110, 21);
             this.txt_New.TabIndex = 4;
             // 
             // txt_New2
             // 
-            this.txt_New2.Location = new System.Drawing.Point(120, 77);
+            this.txt_New2.Location = new System.Drawing.Point(136, 77);
             this.txt_New2.Name = "txt_New2";
             this.txt_New2.PasswordChar = '*';
-            this.txt_New2.Size = new System.Drawing.Size(120, 21);
+            this.txt_New2.Size = new System.Drawing.Size(110, 21);
             this.txt_New2.TabIndex = 5;
             // 
             // btn_OK
@@ -104,7 +104,7 @@ namespace AppClient
             this.btn_OK.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(16)))), ((int)(((byte)(31)))));
             this.btn_OK.ForeColor = System.Drawing.Color.DarkGray;
             this.btn_OK.InnerBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(87)))), ((int)(((byte)(93)))));
-            this.btn_OK.Location = new System.Drawing.Point(55, 120);
+            this.btn_OK.Location = new System.Drawing.Point(58, 120);
             this.btn_OK.Name = "btn_OK";
             this.btn_OK.Par = null;
             this.btn_OK.Radius = 2;
@@ -123,7 +123,7 @@ namespace AppClient
             this.btn_Close.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(16)))), ((int)(((byte)(31)))));
             this.btn_Close.ForeColor = System.Drawing.Color.DarkGray;
             this.btn_Close.InnerBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(87)))), ((int)(((byte)(93)))));
-            this.btn_Close.Location = new System.Drawing.Point(136, 120);
+            this.btn_Close.Location = new System.Drawing.Point(139, 120);
             this.btn_Close.Name = "btn_Close";
             this.btn_Close.Par = null;
             this.btn_Close.Radius = 2;
@@ -141,7 +141,7 @@ namespace AppClient
             this.AcceptButton = this.btn_OK;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(16)))), ((int)(((byte)(31)))));
-            this.ClientSize = new System.Drawing.Size(254, 157);
+            this.ClientSize = new System.Drawing.Size(260, 157);
             this.Controls.Add(this.lbl_Old);
             this.Controls.Add(this.lbl_New);
             this.Controls.Add(this.lbl_New2);

@@ -76,8 +76,15 @@ namespace AppClient
             Close();
         }
 
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (keyData != Keys.Escape) return base.ProcessDialogKey(keyData);
+            Close();
+            return true;
+        }
+
         /// <summary>
-        /// A click elsewhere closes the popup without a change.
+        /// Switching to another window (or Esc) closes the popup without a change.
         /// </summary>
         private void Frm008_Deactivate(object sender, EventArgs e)
         {

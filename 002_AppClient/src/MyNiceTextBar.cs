@@ -784,7 +784,7 @@ namespace AppClient
         {
             float temp = upText_Delay.Value;
             temp = AppCommon.OtherToMs(upText_Delay.Value, DelayUnit);
-            if (this._delayValue == temp) return;
+            if (this._delayValue == temp * 100) return;
             this._delayValue = temp *100;
             if (DelayValueChanged != null)
             {

@@ -1,0 +1,95 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using FirmwareUpdate;
+using Xunit;
+
+namespace Tests
+{
+    public class FirmwareTests
+    {
+        static void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        /// <summary>
+        /// Opens the updater in English as the main program does (ExitApp); Update.XML is read from
+        /// Application.StartupPath, which under the test host is the host's folder.
+        /// </summary>
+        static UpdateFrm Open()
+        {
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Update.XML"), Path.Combine(Application.StartupPath, "Update.XML"), true);
+            CCommon.LangType = "L003";
+            UpdateFrm frm = new UpdateFrm { ExitApp = true };
+            frm.Show();
+            return frm;
+        }
+
+        /// <summary>
+        /// Runs start, pumps this (UI) thread until a message box opens, closes it and returns its
+        /// text (Mono's MessageBoxForm keeps it in msgbox_text).
+        /// </summary>
+        static string NextMessage(Action start)
+        {
+            string text = null;
+            System.Windows.Forms.Timer tm = new System.Windows.Forms.Timer { Interval = 50 };
+            tm.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box == null) return;
+                text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                box.Close();
+            };
+            tm.Start();
+            start();
+            for (DateTime end = DateTime.Now.AddSeconds(20); text == null && DateTime.Now < end; Thread.Sleep(5))
+                Application.DoEvents();
+            tm.Dispose();
+            return text;
+        }
+
+        [Fact]
+        public void DroppedBinIsSentBlockByBlockToSuccess()
+        {
+            // 16-byte header (product id 0x1234) and 1300 bytes: three blocks, the last zero-padded.
+            byte[] file = new byte[16 + 1300];
+            file[0] = 0x34; file[1] = 0x12;
+            for (int i = 16; i < file.Length; i++) file[i] = (byte)(i * 7);
+            string bin = Path.Combine(Path.GetTempPath(), "fwtest.bin");
+            File.WriteAllBytes(bin, file);
+
+            using (UpdateFrm frm = Open())
+            {
+                Call(frm, "c_DragDrop", null, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { bin }), 0, 0, 0, DragDropEffects.All, DragDropEffects.Link));
+                lock (DevOpt.StandInAmplifier.Written) DevOpt.StandInAmplifier.Written.Clear();
+
+                Assert.Equal("Firmware update succeeded!", NextMessage(() => Call(frm, "btn_Ok_Click", null, EventArgs.Empty)));
+                frm.Close();
+            }
+
+            byte[][] w;
+            // only the updater's frames (0x50xx): the main program may be polling in this process too
+            lock (DevOpt.StandInAmplifier.Written) w = DevOpt.StandInAmplifier.Written.Where(f => f[5] == 0x50).ToArray();
+            // start ask (bytes), start ask (blocks), blocks 1..3, end ask
+            Assert.Equal(new[] { 0x5001, 0x5001, 0x5002, 0x5002, 0x5002, 0x5001 }, w.Select(f => (int)BitConverter.ToUInt16(f, 4)));
+            Assert.Equal(new[] { 1, 2, 3 }, w.Skip(2).Take(3).Select(f => (int)BitConverter.ToUInt16(f, 8)));
+            Assert.Equal(file.Skip(16).Concat(new byte[3 * 512 - 1300]), w.Skip(2).Take(3).SelectMany(f => f.Skip(12).Take(512)));
+        }
+
+        [Fact]
+        public void ErrorReplyShowsFailure()
+        {
+            using (UpdateFrm frm = Open())
+            {
+                // Reply to an ask with error code 5 in data byte 0.
+                byte[] reply = { 0x55, 0xFF, 0x34, 0x12, 0x01, 0x50, 0x00, 0x01, 0x05, 0xFF, 0xFB };
+                Assert.Equal("Firmware update failed!", NextMessage(() => Call(frm, "DevRecData", reply)));
+                frm.Close();
+            }
+        }
+    }
+}
