@@ -462,11 +462,12 @@ namespace AppClient
 
                                 if (!ok)
                                 {
+                                    // Ended before SaveFac's modal box: a late reply while it is open must not save again.
+                                    _isRead = false;
+                                    _isSave = false;
                                     SaveFac(_fac, _savePath);
                                     if (bar != null) bar.BarValue = bar.Maximum;
                                     if (bar != null) bar.Close();
-                                    _isRead = false;
-                                    _isSave = false;
 
                                     AppCommon.TbCurrPreset(_fac.Presets[0]);
                                 }
