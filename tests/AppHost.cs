@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -189,6 +190,57 @@ namespace Tests
                 }
                 return Find<T>(_main);
             });
+        }
+
+        /// <summary>The control named name (of type T) anywhere under parent.</summary>
+        public static T Ctl<T>(Control parent, string name) where T : Control
+        {
+            return Ui(() => parent.Controls.Find(name, true).OfType<T>().First());
+        }
+
+        public static Control Ctl(Control parent, string name)
+        {
+            return Ctl<Control>(parent, name);
+        }
+
+        /// <summary>Clicks the button named name under parent.</summary>
+        public static void Click(Control parent, string name)
+        {
+            Ui(() => Ctl<Button>(parent, name).PerformClick());
+        }
+
+        /// <summary>The menu item named name in items or their drop-downs.</summary>
+        public static ToolStripItem FindItem(ToolStripItemCollection items, string name)
+        {
+            foreach (ToolStripMenuItem i in items.OfType<ToolStripMenuItem>())
+            {
+                ToolStripItem found = i.Name == name ? i : FindItem(i.DropDownItems, name);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        /// <summary>A field of o, public or not.</summary>
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        /// <summary>How many frames with command id cmd the stand-in amplifier has received.</summary>
+        public static int Count(ushort cmd)
+        {
+            lock (StandInAmplifier.Written)
+                return StandInAmplifier.Written.Count(w => BitConverter.ToUInt16(w, 4) == cmd);
+        }
+
+        /// <summary>The data of the last frame with command id cmd that the stand-in received.</summary>
+        public static byte[] LastPayload(ushort cmd)
+        {
+            lock (StandInAmplifier.Written)
+            {
+                byte[] f = StandInAmplifier.Written.Last(w => BitConverter.ToUInt16(w, 4) == cmd);
+                return f.Skip(8).Take(BitConverter.ToUInt16(f, 6)).ToArray();
+            }
         }
 
         static T Find<T>(Control c) where T : Form

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using AppClient;
 using DevOpt;
 using Xunit;
+using static Tests.AppHost;
 
 namespace Tests
 {
@@ -15,16 +16,6 @@ namespace Tests
     public class DelayTests
     {
         static Frm011 Delay { get { return AppHost.Page<Frm011>(); } }
-
-        static T Ctl<T>(Control parent, string name) where T : Control
-        {
-            return AppHost.Ui(() => parent.Controls.Find(name, true).OfType<T>().First());
-        }
-
-        static void Click(Control parent, string name)
-        {
-            AppHost.Ui(() => Ctl<Button>(parent, name).PerformClick());
-        }
 
         static void OpenDelay()
         {
@@ -42,33 +33,14 @@ namespace Tests
             AppHost.Ui(() =>
             {
                 Ctl<Button>(Bar(chn), "btn_OutText").PerformClick();
-                Find(menu.Items, item).PerformClick();
+                FindItem(menu.Items, item).PerformClick();
                 menu.Close();
             });
-        }
-
-        static ToolStripItem Find(ToolStripItemCollection items, string name)
-        {
-            foreach (ToolStripMenuItem i in items.OfType<ToolStripMenuItem>())
-            {
-                ToolStripItem found = i.Name == name ? i : Find(i.DropDownItems, name);
-                if (found != null) return found;
-            }
-            return null;
         }
 
         static Control Bar(string chn)
         {
             return Ctl<MyNiceTextBar>(AppHost.Page<Frm004>(), chn);
-        }
-
-        static byte[] LastPayload(ushort cmd)
-        {
-            lock (StandInAmplifier.Written)
-            {
-                byte[] f = StandInAmplifier.Written.Last(w => BitConverter.ToUInt16(w, 4) == cmd);
-                return f.Skip(8).Take(BitConverter.ToUInt16(f, 6)).ToArray();
-            }
         }
 
         [Fact]

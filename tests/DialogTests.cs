@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using AppClient;
 using DevOpt;
 using Xunit;
+using static Tests.AppHost;
 
 namespace Tests
 {
@@ -36,16 +37,6 @@ namespace Tests
             return AppHost.Ui(() => Application.OpenForms[name]);
         }
 
-        static Control Ctl(Form f, string name)
-        {
-            return AppHost.Ui(() => f.Controls.Find(name, true)[0]);
-        }
-
-        static void Click(Form f, string name)
-        {
-            AppHost.Ui(() => ((Button)f.Controls.Find(name, true)[0]).PerformClick());
-        }
-
         /// <summary>
         /// Clicks a FrmMain button, or an item of its options menu pMenu_Adv, that opens a modal
         /// dialog, and waits for the dialog.
@@ -69,15 +60,6 @@ namespace Tests
             }));
             Assert.True(AppHost.WaitFor(() => Dlg(dialog) != null));
             return Dlg(dialog);
-        }
-
-        static byte[] LastPayload(ushort cmd)
-        {
-            lock (StandInAmplifier.Written)
-            {
-                byte[] f = StandInAmplifier.Written.Last(w => BitConverter.ToUInt16(w, 4) == cmd);
-                return f.Skip(8).Take(BitConverter.ToUInt16(f, 6)).ToArray();
-            }
         }
 
         static void SetPassword(string pw)

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using AppClient;
 using DevOpt;
 using Xunit;
+using static Tests.AppHost;
 
 namespace Tests
 {
@@ -18,16 +19,6 @@ namespace Tests
     {
         static Frm002 Eq { get { return AppHost.Page<Frm002>(); } }
 
-        static Control Ctl(Control parent, string name)
-        {
-            return AppHost.Ui(() => parent.Controls.Find(name, true)[0]);
-        }
-
-        static void Click(Control parent, string name)
-        {
-            AppHost.Ui(() => ((Button)parent.Controls.Find(name, true)[0]).PerformClick());
-        }
-
         /// <summary>Types a value into an UpDownText: the value, then its ValueChanged, as Enter does.</summary>
         static void Type(Control up, float value)
         {
@@ -38,21 +29,6 @@ namespace Tests
                     .GetField("ValueChanged", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(up);
                 h(up, EventArgs.Empty);
             });
-        }
-
-        static byte[] LastPayload(ushort cmd)
-        {
-            lock (StandInAmplifier.Written)
-            {
-                byte[] f = StandInAmplifier.Written.Last(w => BitConverter.ToUInt16(w, 4) == cmd);
-                return f.Skip(8).Take(BitConverter.ToUInt16(f, 6)).ToArray();
-            }
-        }
-
-        static int Count(ushort cmd)
-        {
-            lock (StandInAmplifier.Written)
-                return StandInAmplifier.Written.Count(w => BitConverter.ToUInt16(w, 4) == cmd);
         }
 
         static P_Eq Band(string chn, int i)

@@ -30,7 +30,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs start, pumps this (UI) thread until a message box opens, closes it and returns its
+        /// Runs start, pumps the UI thread until a message box opens, closes it and returns its
         /// text (Mono's MessageBoxForm keeps it in msgbox_text).
         /// </summary>
         static string NextMessage(Action start)
@@ -62,14 +62,19 @@ namespace Tests
             string bin = Path.Combine(Path.GetTempPath(), "fwtest.bin");
             File.WriteAllBytes(bin, file);
 
-            using (UpdateFrm frm = Open())
+            // On the program's one UI thread, as the main window opens it: Mono's forms are not to be made on two threads.
+            string message = AppHost.Ui(() =>
             {
-                Call(frm, "c_DragDrop", null, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { bin }), 0, 0, 0, DragDropEffects.All, DragDropEffects.Link));
-                lock (DevOpt.StandInAmplifier.Written) DevOpt.StandInAmplifier.Written.Clear();
-
-                Assert.Equal("Firmware update succeeded!", NextMessage(() => Call(frm, "btn_Ok_Click", null, EventArgs.Empty)));
-                frm.Close();
-            }
+                using (UpdateFrm frm = Open())
+                {
+                    Call(frm, "c_DragDrop", null, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { bin }), 0, 0, 0, DragDropEffects.All, DragDropEffects.Link));
+                    lock (DevOpt.StandInAmplifier.Written) DevOpt.StandInAmplifier.Written.Clear();
+                    string text = NextMessage(() => Call(frm, "btn_Ok_Click", null, EventArgs.Empty));
+                    frm.Close();
+                    return text;
+                }
+            });
+            Assert.Equal("Firmware update succeeded!", message);
 
             byte[][] w;
             // only the updater's frames (0x50xx): the main program may be polling in this process too
@@ -83,13 +88,18 @@ namespace Tests
         [Fact]
         public void ErrorReplyShowsFailure()
         {
-            using (UpdateFrm frm = Open())
+            // Reply to an ask with error code 5 in data byte 0.
+            byte[] reply = { 0x55, 0xFF, 0x34, 0x12, 0x01, 0x50, 0x00, 0x01, 0x05, 0xFF, 0xFB };
+            string message = AppHost.Ui(() =>
             {
-                // Reply to an ask with error code 5 in data byte 0.
-                byte[] reply = { 0x55, 0xFF, 0x34, 0x12, 0x01, 0x50, 0x00, 0x01, 0x05, 0xFF, 0xFB };
-                Assert.Equal("Firmware update failed!", NextMessage(() => Call(frm, "DevRecData", reply)));
-                frm.Close();
-            }
+                using (UpdateFrm frm = Open())
+                {
+                    string text = NextMessage(() => Call(frm, "DevRecData", reply));
+                    frm.Close();
+                    return text;
+                }
+            });
+            Assert.Equal("Firmware update failed!", message);
         }
     }
 }

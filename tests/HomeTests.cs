@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using AppClient;
 using DevOpt;
 using Xunit;
+using static Tests.AppHost;
 
 namespace Tests
 {
@@ -17,21 +18,6 @@ namespace Tests
         static Frm003 F3 { get { return AppHost.Page<Frm003>(); } }
         static Frm004 F4 { get { return AppHost.Page<Frm004>(); } }
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        static T Ctl<T>(Control parent, string name) where T : Control
-        {
-            return AppHost.Ui(() => parent.Controls.Find(name, true).OfType<T>().First());
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
-        }
-
-        static void Click(Control parent, string name)
-        {
-            AppHost.Ui(() => Ctl<Button>(parent, name).PerformClick());
-        }
 
         static MyNiceTextBar Bar(string name)
         {
@@ -60,23 +46,13 @@ namespace Tests
             AppHost.Ui(() =>
             {
                 Ctl<Button>(parent, button).PerformClick();
-                ToolStripItem it = Find(menu.Items, item);
+                ToolStripItem it = FindItem(menu.Items, item);
                 if (it.OwnerItem != null)
                     typeof(ToolStripItem).GetMethod("OnMouseEnter", Any).Invoke(it.OwnerItem, new object[] { EventArgs.Empty });
                 Assert.True(it.Enabled);
                 it.PerformClick();
                 menu.Close();
             });
-        }
-
-        static ToolStripItem Find(ToolStripItemCollection items, string name)
-        {
-            foreach (ToolStripMenuItem i in items.OfType<ToolStripMenuItem>())
-            {
-                ToolStripItem found = i.Name == name ? i : Find(i.DropDownItems, name);
-                if (found != null) return found;
-            }
-            return null;
         }
 
         // Gives output chn a speaker role from its output label's menu.

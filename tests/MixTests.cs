@@ -6,6 +6,7 @@ using AppClient;
 using DevOpt;
 using WinCtls;
 using Xunit;
+using static Tests.AppHost;
 
 namespace Tests
 {
@@ -16,16 +17,6 @@ namespace Tests
     public class MixTests
     {
         static Frm005 Mix { get { return AppHost.Page<Frm005>(); } }
-
-        static T Ctl<T>(Control parent, string name) where T : Control
-        {
-            return AppHost.Ui(() => parent.Controls.Find(name, true).OfType<T>().First());
-        }
-
-        static void Click(Control parent, string name)
-        {
-            AppHost.Ui(() => Ctl<Button>(parent, name).PerformClick());
-        }
 
         /// <summary>Opens the mixer from the main window on output 0.</summary>
         static void OpenMixer()
@@ -47,31 +38,6 @@ namespace Tests
                     .GetField("ValueChanged", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(up);
                 h(up, EventArgs.Empty);
             });
-        }
-
-        static int Count(ushort cmd)
-        {
-            lock (StandInAmplifier.Written)
-                return StandInAmplifier.Written.Count(w => BitConverter.ToUInt16(w, 4) == cmd);
-        }
-
-        static byte[] LastPayload(ushort cmd)
-        {
-            lock (StandInAmplifier.Written)
-            {
-                byte[] f = StandInAmplifier.Written.Last(w => BitConverter.ToUInt16(w, 4) == cmd);
-                return f.Skip(8).Take(BitConverter.ToUInt16(f, 6)).ToArray();
-            }
-        }
-
-        static ToolStripItem Find(ToolStripItemCollection items, string name)
-        {
-            foreach (ToolStripMenuItem i in items.OfType<ToolStripMenuItem>())
-            {
-                ToolStripItem found = i.Name == name ? i : Find(i.DropDownItems, name);
-                if (found != null) return found;
-            }
-            return null;
         }
 
         static byte Gain(string chn, string key)
@@ -127,7 +93,7 @@ namespace Tests
             Action<string> assign = item => AppHost.Ui(() =>
             {
                 Ctl<Button>(Ctl<MyNiceTextBar>(f4, "Out0"), "btn_OutText").PerformClick();
-                Find(menu.Items, item).PerformClick();
+                FindItem(menu.Items, item).PerformClick();
                 menu.Close();
             });
 

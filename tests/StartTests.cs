@@ -4,17 +4,13 @@ using System.Windows.Forms;
 using AppClient;
 using DevOpt;
 using Xunit;
+using static Tests.AppHost;
 
 namespace Tests
 {
     /// <summary>[start]: the program starts, connects to the stand-in amplifier and reads it.</summary>
     public class StartTests
     {
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         [Fact]
         public void StartConnectsAndReadsTheDevice()
         {
