@@ -220,6 +220,19 @@ namespace Tests
             return null;
         }
 
+        /// <summary>Gives output chn a speaker role from the channel strip's menu (Frm004.Menu_Fc).</summary>
+        public static void Role(string chn, string item)
+        {
+            Frm004 f4 = Page<Frm004>();
+            ContextMenuStrip menu = Field<ContextMenuStrip>(f4, "Menu_Fc");
+            Ui(() =>
+            {
+                Ctl<Button>(Ctl<MyNiceTextBar>(f4, chn), "btn_OutText").PerformClick();
+                FindItem(menu.Items, item).PerformClick();
+                menu.Close();
+            });
+        }
+
         /// <summary>A field of o, public or not.</summary>
         public static T Field<T>(object o, string name)
         {

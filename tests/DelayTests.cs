@@ -24,20 +24,6 @@ namespace Tests
             Click(AppHost.Main, "btn_Delay_Link");
         }
 
-        /// <summary>Gives output chn a speaker role from the channel strip's menu (Frm004.Menu_Fc).</summary>
-        static void Role(string chn, string item)
-        {
-            Frm004 f4 = AppHost.Page<Frm004>();
-            ContextMenuStrip menu = (ContextMenuStrip)typeof(Frm004)
-                .GetField("Menu_Fc", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f4);
-            AppHost.Ui(() =>
-            {
-                Ctl<Button>(Bar(chn), "btn_OutText").PerformClick();
-                FindItem(menu.Items, item).PerformClick();
-                menu.Close();
-            });
-        }
-
         static Control Bar(string chn)
         {
             return Ctl<MyNiceTextBar>(AppHost.Page<Frm004>(), chn);

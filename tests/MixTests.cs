@@ -87,17 +87,7 @@ namespace Tests
         {
             OpenMixer();
             Click(AppHost.Main, "btn_Home");
-            Frm004 f4 = AppHost.Page<Frm004>();
-            ContextMenuStrip menu = (ContextMenuStrip)typeof(Frm004)
-                .GetField("Menu_Fc", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f4);
-            Action<string> assign = item => AppHost.Ui(() =>
-            {
-                Ctl<Button>(Ctl<MyNiceTextBar>(f4, "Out0"), "btn_OutText").PerformClick();
-                FindItem(menu.Items, item).PerformClick();
-                menu.Close();
-            });
-
-            assign("ts_2_3_7");    // centre, full range: half of each source's first pair
+            Role("Out0", "ts_2_3_7");    // centre, full range: half of each source's first pair
             AppHost.WaitIdle();
             Click(AppHost.Main, "btn_Mix");
 
@@ -116,7 +106,7 @@ namespace Tests
             Assert.Equal(new byte[] { 50, 50, 0 }, LastPayload(0x1901).Skip(2).Take(3).ToArray());
 
             Click(AppHost.Main, "btn_Home");
-            assign("ts_0_1_4");    // back to front left tweeter
+            Role("Out0", "ts_0_1_4");    // back to front left tweeter
             AppHost.WaitIdle();
         }
     }
