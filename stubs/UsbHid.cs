@@ -62,6 +62,7 @@ namespace DevOpt
     /// <summary>
     /// The amplifier: acknowledges writes (reply id 0x0001, no data) and keeps the last payload of
     /// each write id; answers a Get with its own id and the last payload of the matching Set.
+    /// It knows the names of its 8 presets and refuses another product's firmware frames.
     /// </summary>
     public static class StandInAmplifier
     {
@@ -69,6 +70,9 @@ namespace DevOpt
         public static readonly List<byte[]> Written = new List<byte[]>();
 
         static readonly Dictionary<ushort, byte[]> _payloads = new Dictionary<ushort, byte[]>();
+
+        // The 20-byte name of each preset, as PstSave (0x0105) writes it; spaces until then.
+        static readonly byte[][] _names = new byte[8][];
 
         // The ids that UsbDataSend.AnalData parses (the Gets); any other id is a write.
         static readonly HashSet<ushort> _gets = new HashSet<ushort> {
@@ -99,10 +103,14 @@ namespace DevOpt
                     return Frame(0x2502, payload);
                 case 0x5001:
                 case 0x5002:
-                    return Frame(id, new byte[] { 0 });
+                    return Frame(id, new byte[] { (byte)(BitConverter.ToUInt16(frame, 2) == ProId() ? 0 : 1) });
             }
             lock (_payloads)
             {
+                if (id == 0x0105 && payload.Length > 0 && payload[0] < _names.Length)
+                    _names[payload[0]] = Name(payload);
+                if (id == 0x0103 || id == 0x0104)
+                    return Frame(id, Names(id == 0x0103 && payload.Length > 0 ? payload[0] : -1));
                 if (!_gets.Contains(id))
                 {
                     _payloads[id] = payload;
@@ -120,11 +128,31 @@ namespace DevOpt
             switch (get)
             {
                 case 0x0005: return 0x0006;
-                case 0x0103:
-                case 0x0104: return 0x0105;
                 case 0x2501: return 0x2601;
                 default: return (ushort)(get + 0x100);
             }
+        }
+
+        // A PstSave payload's name (after pIndex), cut or padded with spaces to 20 bytes.
+        static byte[] Name(byte[] payload)
+        {
+            byte[] name = new byte[20];
+            for (int i = 0; i < name.Length; i++)
+                name[i] = i + 1 < payload.Length ? payload[i + 1] : (byte)' ';
+            return name;
+        }
+
+        // (pIndex, 20-byte name) records: the one preset asked for, or all of them for -1.
+        static byte[] Names(int only)
+        {
+            List<byte> data = new List<byte>();
+            for (int i = 0; i < _names.Length; i++)
+            {
+                if (only >= 0 && i != only) continue;
+                data.Add((byte)i);
+                data.AddRange(_names[i] ?? Name(new byte[0]));
+            }
+            return data.ToArray();
         }
 
         static ushort ProId()

@@ -293,7 +293,9 @@ namespace Tests
         public void CloseAsksToSaveThePresetWhileOnline()
         {
             FrmMain main = AppHost.Main;
-            AppHost.Ui(() => CSysMess.Dm.PstNames[CSysMess.Dm.PstInfo.Current = 6] = "6");
+            // Right after a connect: the preset names are those the amplifier answered.
+            Reconnect();
+            AppHost.Ui(() => CSysMess.Dm.PstInfo.Current = 6);
             Control close = Field<Control>("btn_Close");
             int closing = 0;
             FormClosingEventHandler count = (s, e) => { closing++; e.Cancel = true; };
@@ -314,6 +316,7 @@ namespace Tests
                 List<byte[]> frames = Frames(mark);
                 Assert.Equal(new ushort[] { 0x0105 }, Ids(frames));
                 Assert.Equal(6, Data(frames[0])[0]);
+                Assert.Equal(21, Data(frames[0]).Length);
 
                 mark = Mark();
                 using (new DialogScript(DialogResult.No)) Run(() => On(close, "OnClick"));

@@ -52,13 +52,14 @@ namespace Tests
             return text;
         }
 
-        [Fact]
-        public void DroppedBinIsSentBlockByBlockToSuccess()
+        /// <summary>
+        /// Writes a .bin (16-byte header holding product proId, then 1300 bytes), drops it on the
+        /// updater, presses Start and returns the message shown and the updater's frames (0x50xx:
+        /// the main program may be polling in this process too).
+        /// </summary>
+        static string Update(ushort proId, byte[] file, out byte[][] sent)
         {
-            // 16-byte header (product id 0x1234) and 1300 bytes: three blocks, the last zero-padded.
-            byte[] file = new byte[16 + 1300];
-            file[0] = 0x34; file[1] = 0x12;
-            for (int i = 16; i < file.Length; i++) file[i] = (byte)(i * 7);
+            file[0] = (byte)proId; file[1] = (byte)(proId >> 8);
             string bin = Path.Combine(Path.GetTempPath(), "fwtest.bin");
             File.WriteAllBytes(bin, file);
 
@@ -74,11 +75,19 @@ namespace Tests
                     return text;
                 }
             });
-            Assert.Equal("Firmware update succeeded!", message);
+            lock (DevOpt.StandInAmplifier.Written) sent = DevOpt.StandInAmplifier.Written.Where(f => f[5] == 0x50).ToArray();
+            return message;
+        }
 
+        [Fact]
+        public void DroppedBinIsSentBlockByBlockToSuccess()
+        {
+            // The amplifier's own product (61959) and 1300 bytes: three blocks, the last zero-padded.
+            byte[] file = new byte[16 + 1300];
+            for (int i = 16; i < file.Length; i++) file[i] = (byte)(i * 7);
             byte[][] w;
-            // only the updater's frames (0x50xx): the main program may be polling in this process too
-            lock (DevOpt.StandInAmplifier.Written) w = DevOpt.StandInAmplifier.Written.Where(f => f[5] == 0x50).ToArray();
+            Assert.Equal("Firmware update succeeded!", Update(61959, file, out w));
+
             // start ask (bytes), start ask (blocks), blocks 1..3, end ask
             Assert.Equal(new[] { 0x5001, 0x5001, 0x5002, 0x5002, 0x5002, 0x5001 }, w.Select(f => (int)BitConverter.ToUInt16(f, 4)));
             Assert.Equal(new[] { 1, 2, 3 }, w.Skip(2).Take(3).Select(f => (int)BitConverter.ToUInt16(f, 8)));
@@ -86,20 +95,11 @@ namespace Tests
         }
 
         [Fact]
-        public void ErrorReplyShowsFailure()
+        public void AnotherProductsBinFailsWithNoBlockSent()
         {
-            // Reply to an ask with error code 5 in data byte 0.
-            byte[] reply = { 0x55, 0xFF, 0x34, 0x12, 0x01, 0x50, 0x00, 0x01, 0x05, 0xFF, 0xFB };
-            string message = AppHost.Ui(() =>
-            {
-                using (UpdateFrm frm = Open())
-                {
-                    string text = NextMessage(() => Call(frm, "DevRecData", reply));
-                    frm.Close();
-                    return text;
-                }
-            });
-            Assert.Equal("Firmware update failed!", message);
+            byte[][] w;
+            Assert.Equal("Firmware update failed!", Update(61964, new byte[16 + 1300], out w));
+            Assert.Equal(new[] { 0x5001 }, w.Select(f => (int)BitConverter.ToUInt16(f, 4)));
         }
     }
 }
