@@ -239,21 +239,37 @@ namespace Tests
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
+        /// <summary>How many frames the stand-in amplifier has received, once the program is idle.</summary>
+        public static int Mark()
+        {
+            WaitIdle();
+            lock (StandInAmplifier.Written) return StandInAmplifier.Written.Count;
+        }
+
+        /// <summary>The command id of frame f.</summary>
+        public static ushort Id(byte[] f)
+        {
+            return BitConverter.ToUInt16(f, 4);
+        }
+
+        /// <summary>The data of frame f.</summary>
+        public static byte[] Data(byte[] f)
+        {
+            return f.Skip(8).Take(BitConverter.ToUInt16(f, 6)).ToArray();
+        }
+
         /// <summary>How many frames with command id cmd the stand-in amplifier has received.</summary>
         public static int Count(ushort cmd)
         {
             lock (StandInAmplifier.Written)
-                return StandInAmplifier.Written.Count(w => BitConverter.ToUInt16(w, 4) == cmd);
+                return StandInAmplifier.Written.Count(w => Id(w) == cmd);
         }
 
         /// <summary>The data of the last frame with command id cmd that the stand-in received.</summary>
         public static byte[] LastPayload(ushort cmd)
         {
             lock (StandInAmplifier.Written)
-            {
-                byte[] f = StandInAmplifier.Written.Last(w => BitConverter.ToUInt16(w, 4) == cmd);
-                return f.Skip(8).Take(BitConverter.ToUInt16(f, 6)).ToArray();
-            }
+                return Data(StandInAmplifier.Written.Last(w => Id(w) == cmd));
         }
 
         static T Find<T>(Control c) where T : Form

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using AppClient;
 using DevOpt;
 using Xunit;
+using static Tests.AppHost;
 
 namespace Tests
 {
@@ -55,11 +56,6 @@ namespace Tests
             return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Find(x)));
         }
 
-        static T Field<T>(string name)
-        {
-            return (T)typeof(FrmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppHost.Main);
-        }
-
         static bool BarUp()
         {
             return AppHost.Ui(() => AppHost.Main.Controls.ContainsKey("FrmBar"));
@@ -85,8 +81,8 @@ namespace Tests
         {
             return Run(() =>
             {
-                ToolStripMenuItem mi = Field<ToolStripMenuItem>(item);
-                Field<Button>(button).PerformClick();
+                ToolStripMenuItem mi = Field<ToolStripMenuItem>(AppHost.Main, item);
+                Field<Button>(AppHost.Main, button).PerformClick();
                 Assert.True(mi.Owner.Visible);
                 ((ToolStripDropDown)mi.Owner).Close();
                 mi.PerformClick();
@@ -99,12 +95,6 @@ namespace Tests
             typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e ?? EventArgs.Empty });
         }
 
-        static int Mark()
-        {
-            AppHost.WaitIdle();
-            lock (StandInAmplifier.Written) return StandInAmplifier.Written.Count;
-        }
-
         // The frames the amplifier got since mark, less heartbeats and broadcasts.
         static List<byte[]> Frames(int mark)
         {
@@ -112,19 +102,9 @@ namespace Tests
             lock (StandInAmplifier.Written) return StandInAmplifier.Written.Skip(mark).Where(f => Id(f) > 3).ToList();
         }
 
-        static ushort Id(byte[] f)
-        {
-            return BitConverter.ToUInt16(f, 4);
-        }
-
         static List<ushort> Ids(IEnumerable<byte[]> frames)
         {
             return frames.Select(Id).ToList();
-        }
-
-        static byte[] Data(byte[] f)
-        {
-            return f.Skip(8).Take(BitConverter.ToUInt16(f, 6)).ToArray();
         }
 
         static string NewFile(string name)
@@ -258,8 +238,8 @@ namespace Tests
             AppHost.WaitIdle();
             AppHost.Ui(() =>
             {
-                Field<Button>("btn_Connect").PerformClick();
-                Field<Button>("btn_Connect").PerformClick();
+                Field<Button>(AppHost.Main, "btn_Connect").PerformClick();
+                Field<Button>(AppHost.Main, "btn_Connect").PerformClick();
             });
             AppHost.WaitFor(() => CSysMess.Dm.Online && !BarUp(), 30000);
         }
@@ -267,7 +247,7 @@ namespace Tests
         [Fact]
         public void ReverseVolumeMenuSetsAndSendsTheVolume()
         {
-            Control dc = Field<Control>("btn_Dc");
+            Control dc = Field<Control>(AppHost.Main, "btn_Dc");
             Environment.SetEnvironmentVariable("DSP_PROID", "61964");
             try
             {
@@ -296,7 +276,7 @@ namespace Tests
             // Right after a connect: the preset names are those the amplifier answered.
             Reconnect();
             AppHost.Ui(() => CSysMess.Dm.PstInfo.Current = 6);
-            Control close = Field<Control>("btn_Close");
+            Control close = Field<Control>(AppHost.Main, "btn_Close");
             int closing = 0;
             FormClosingEventHandler count = (s, e) => { closing++; e.Cancel = true; };
             // FrmMain's own FormClosing stops the USB sender: held back for Yes and No.
@@ -346,11 +326,11 @@ namespace Tests
         public void WindowButtonsMinimiseMaximiseDragAndResize()
         {
             FrmMain main = AppHost.Main;
-            SelectButton max = Field<SelectButton>("btn_Max");
-            Control title = Field<Control>("mpnl"), file = Field<Control>("btn_File"), adv = Field<Control>("btn_Adv");
+            SelectButton max = Field<SelectButton>(AppHost.Main, "btn_Max");
+            Control title = Field<Control>(AppHost.Main, "mpnl"), file = Field<Control>(AppHost.Main, "btn_File"), adv = Field<Control>(AppHost.Main, "btn_Adv");
             AppHost.Ui(() =>
             {
-                On(Field<Control>("btn_Min"), "OnClick");
+                On(Field<Control>(AppHost.Main, "btn_Min"), "OnClick");
                 Assert.Equal(FormWindowState.Minimized, Asked(main));
                 main.WindowState = FormWindowState.Normal;
                 On(max, "OnClick");

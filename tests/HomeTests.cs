@@ -104,18 +104,11 @@ namespace Tests
             AppHost.Ui(() => Field<ToolStripMenuItem>(AppHost.Main, "btn_Logoin").PerformClick());
         }
 
-        static int Mark()
-        {
-            AppHost.WaitIdle();
-            lock (StandInAmplifier.Written) return StandInAmplifier.Written.Count;
-        }
-
         // The payloads of the frames with id cmd that the stand-in got since mark.
         static List<byte[]> Sent(ushort cmd, int mark)
         {
             lock (StandInAmplifier.Written)
-                return StandInAmplifier.Written.Skip(mark).Where(w => BitConverter.ToUInt16(w, 4) == cmd)
-                    .Select(f => f.Skip(8).Take(BitConverter.ToUInt16(f, 6)).ToArray()).ToList();
+                return StandInAmplifier.Written.Skip(mark).Where(w => Id(w) == cmd).Select(Data).ToList();
         }
 
         static byte[] Await(ushort cmd, int mark, int n = 1)
