@@ -26,6 +26,25 @@ namespace Tests
         }
 
         [Fact]
+        public void PresetFramesCarryTheirOwnIdAndAFixedNameField()
+        {
+            CSysMess.Dm = new DevMess();
+            byte[] frame = null;
+            AmFunBuild.PstInfoSet(61959, 3, false, ref frame);
+            Assert.Equal(0x0102, BitConverter.ToUInt16(frame, 4));
+
+            // A name longer than 20 characters, or one whose characters take more than a byte,
+            // still fills exactly the 20-byte field after pIndex.
+            foreach (string name in new[] { "Preset name longer than twenty", "预设一二三四五六七" })
+            {
+                AmFunBuild.PstSave(61959, 2, name, false, ref frame);
+                Assert.Equal(21, BitConverter.ToUInt16(frame, 6));
+                Assert.Equal(31, frame.Length);
+                Assert.StartsWith(System.Text.Encoding.UTF8.GetString(frame, 9, 20).TrimEnd(' '), name);
+            }
+        }
+
+        [Fact]
         public void ByteArrToStrReadsReversedTwoByteField()
         {
             byte[] reply = { 0x55, 0xFF, 0x07, 0xF2, 0x01, 0x00, 0x00, 0x04 };

@@ -170,6 +170,43 @@ namespace Tests
             Assert.Equal(1, CSysMess.Dm.MainGain.Mute);
         }
 
+        [Fact]
+        public void Reply_AfterLeadingBytes_IsFoundFromItsHeader()
+        {
+            OneWrite();
+            Inject(new byte[] { 0x00, 0x11 }.Concat(MainGainReply(0xFC)).ToArray());
+            Assert.NotNull(WaitFor(0x1001));
+            Assert.Equal(0x0102, CSysMess.Dm.MainGain.Gain);
+        }
+
+        [Fact]
+        public void SendStart_Again_LeavesOneSenderThatPairsEachReplyWithItsFrame()
+        {
+            // Off xunit's context, which would wait for the running worker as an open async operation.
+            Thread t = new Thread(UsbDataSend.SendStart);
+            t.Start();
+            t.Join();
+            BlockingCollection<ushort[]> pairs = new BlockingCollection<ushort[]>();
+            UsbDataSend.IoEvents h = (w, r, id) => pairs.Add(new[] { BitConverter.ToUInt16(w, 4), id });
+            UsbDataSend.DataReceived += h;
+            try
+            {
+                for (int i = 0; i < 60; i++)
+                    if (i % 2 == 0) AmFunBuild.MasterVolGet(CSysMess.Dm.DevInfo.ProId, true, ref _data);
+                    else AmFunBuild.RemDelayGet(CSysMess.Dm.DevInfo.ProId, true, ref _data);
+                ushort[] p;
+                for (int i = 0; i < 60; i++)
+                {
+                    Assert.True(pairs.TryTake(out p, 3000), "reply " + i);
+                    Assert.Equal(p[0], p[1]);
+                }
+            }
+            finally
+            {
+                UsbDataSend.DataReceived -= h;
+            }
+        }
+
         byte[] WaitForQuick()
         {
             Tuple<ushort, byte[]> r;

@@ -144,7 +144,7 @@ namespace DevOpt
             lstD.Add(0xff);
             byte[] B = BitConverter.GetBytes(pId);
             lstD.AddRange(B);
-            B = BitConverter.GetBytes((ushort)0x0006);
+            B = BitConverter.GetBytes((ushort)0x0102);
             lstD.AddRange(B);
 
             List<byte> lstDPara = new List<byte>();
@@ -221,7 +221,8 @@ namespace DevOpt
 
             List<byte> lstDPara = new List<byte>();
             lstDPara.Add(pIndex);
-            char[] charArr = pName.PadRight(20).ToArray();
+            while (System.Text.Encoding.UTF8.GetByteCount(pName) > 20) pName = pName.Substring(0, pName.Length - 1);
+            char[] charArr = pName.PadRight(20 + pName.Length - System.Text.Encoding.UTF8.GetByteCount(pName)).ToArray();
             byte[] strNameArr = System.Text.Encoding.UTF8.GetBytes(charArr);
             lstDPara.AddRange(strNameArr);
             ushort len = (ushort)lstDPara.Count;

@@ -29,6 +29,7 @@ namespace DevOpt
 
         //定义事件
         static object _lck = new object();//添加一个同步锁，队列发送数据时进行区分
+        static object _sendLck = new object();//one Send loop at a time
 
         static ushort _fid = 0;
 
@@ -52,13 +53,14 @@ namespace DevOpt
         /// reaches the outer catch ends the loop, and sending stays stopped until SendStart runs
         /// again.
         /// </summary>
-        private static void Send()
+        private static void Send(BackgroundWorker worker)
         {
             try
             {
-                // _stop is only checked here, between frames, so SendStop takes effect after the
-                // current frame's wait, which can last up to two full timeouts.
-                while (!_stop)
+                // _stop and the worker's cancellation are only checked here, between frames, so
+                // SendStop or a new SendStart takes effect after the current frame's wait, which
+                // can last up to two full timeouts.
+                while (!_stop && !worker.CancellationPending)
                 {
 
                     //1.为阻塞模式的话，休眠10ms
@@ -275,8 +277,9 @@ namespace DevOpt
         //开启后台线程
         private static void WorkerDoWork(object sender, DoWorkEventArgs e)
         {
-           
-            Send();
+            // A new worker waits here until the cancelled one has left its loop.
+            lock (_sendLck)
+                Send((BackgroundWorker)sender);
         }
 
 
@@ -341,8 +344,8 @@ namespace DevOpt
             //一次仅开启单个线程
             if (_worker != null)
             {
-                // Only one sender thread should run. CancelAsync does not stop Send, so _stop is
-                // reset below before the new worker starts.
+                // Only one sender thread should run. CancelAsync ends the old Send after its current
+                // frame, and the new one starts only then; _stop is reset below for the new worker.
                 if (_worker.IsBusy) _worker.CancelAsync();
                 _worker.Dispose();
             }
@@ -358,7 +361,7 @@ namespace DevOpt
         {
             try
             {
-                // Setting _stop is what actually ends Send; CancelAsync alone does not.
+                // Setting _stop ends Send, as CancelAsync does for this worker's loop.
                 _stop = true;
 
                 if (_worker != null)
@@ -374,14 +377,15 @@ namespace DevOpt
 
 
         /// <summary>
-        /// Marks the device offline and raises DevLeaved for the frame in write. write must already
-        /// hold a frame of at least 6 bytes, or BitConverter throws.
+        /// Marks the device offline and raises DevLeaved for the frame in write (command id 0 while
+        /// no frame has been sent yet). A frame in write must hold at least 6 bytes, or BitConverter
+        /// throws.
         /// </summary>
         public static void SetOnlineState()
         {
             if(CSysMess.Dm!=null)
             CSysMess.Dm.Online = false;
-            var commandId = BitConverter.ToUInt16(write, 4);
+            var commandId = write == null ? (ushort)0 : BitConverter.ToUInt16(write, 4);
             if (DevLeaved != null) DevLeaved(write, null, commandId);
 
 
@@ -487,7 +491,7 @@ namespace DevOpt
                         int i = Array.IndexOf(recdata, Convert.ToByte("55", 16));//找出0x55的索引
                         if (i >= 0)
                         {
-                            Array.Copy(recdata, 0, buffer, received_count, recdata.Length - i);
+                            Array.Copy(recdata, i, buffer, received_count, recdata.Length - i);
                             received_count += recdata.Length - i;
                         }
                     }
@@ -550,10 +554,11 @@ namespace DevOpt
                                 received_count = 0;
                                 // Setting _resucc releases the sender's wait. This happens before
                                 // parsing, so the next frame may be sent while AnalData is still
-                                // running.
+                                // running: the reply is paired with the frame sent for it, kept here.
+                                byte[] sent = write;
                                 _resucc = true;
                                 waite = true;
-                                AnalData(frame);
+                                AnalData(frame, sent);
                                 waite = false;
                             }
                             else
@@ -576,7 +581,7 @@ namespace DevOpt
         /// frame and the reply. Ids without a case are dropped silently. 0x01 and 0x2502 go to
         /// DataReceived without a parser.
         /// </summary>
-        private static void AnalData(byte[] recdata)
+        private static void AnalData(byte[] recdata, byte[] write)
         {
             // Reads the id low byte first, the same way Send reads it from the outgoing frame.
             var commandId = BitConverter.ToUInt16(recdata, 4);
