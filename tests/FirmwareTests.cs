@@ -52,23 +52,29 @@ namespace Tests
             return text;
         }
 
-        /// <summary>
-        /// Writes a .bin (16-byte header holding product proId, then 1300 bytes), drops it on the
-        /// updater, presses Start and returns the message shown and the updater's frames (0x50xx:
-        /// the main program may be polling in this process too).
-        /// </summary>
-        static string Update(ushort proId, byte[] file, out byte[][] sent)
+        /// <summary>Writes file as a .bin with product proId in its header and drops it on the updater.</summary>
+        static void Drop(UpdateFrm frm, ushort proId, byte[] file)
         {
             file[0] = (byte)proId; file[1] = (byte)(proId >> 8);
             string bin = Path.Combine(Path.GetTempPath(), "fwtest.bin");
             File.WriteAllBytes(bin, file);
+            Call(frm, "c_DragDrop", null, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { bin }), 0, 0, 0, DragDropEffects.All, DragDropEffects.Link));
+        }
 
+        /// <summary>
+        /// Drops a .bin (16-byte header holding product proId, then the firmware) on the updater,
+        /// runs the steps a user takes next, presses Start and returns the message shown and the
+        /// updater's frames (0x50xx: the main program may be polling in this process too).
+        /// </summary>
+        static string Update(ushort proId, byte[] file, out byte[][] sent, params Action<UpdateFrm>[] steps)
+        {
             // On the program's one UI thread, as the main window opens it: Mono's forms are not to be made on two threads.
             string message = AppHost.Ui(() =>
             {
                 using (UpdateFrm frm = Open())
                 {
-                    Call(frm, "c_DragDrop", null, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { bin }), 0, 0, 0, DragDropEffects.All, DragDropEffects.Link));
+                    Drop(frm, proId, file);
+                    foreach (Action<UpdateFrm> step in steps) step(frm);
                     lock (DevOpt.StandInAmplifier.Written) DevOpt.StandInAmplifier.Written.Clear();
                     string text = NextMessage(() => Call(frm, "btn_Ok_Click", null, EventArgs.Empty));
                     frm.Close();
@@ -100,6 +106,39 @@ namespace Tests
             byte[][] w;
             Assert.Equal("Firmware update failed!", Update(61964, new byte[16 + 1300], out w));
             Assert.Equal(new[] { 0x5001 }, w.Select(f => (int)BitConverter.ToUInt16(f, 4)));
+        }
+    
+        [Fact]
+        public void AFileThatCannotBeReadLeavesNothingToSend()
+        {
+            // A good file first, then one shorter than its header: Start must not send the first.
+            byte[][] w;
+            Assert.Equal("Please choose an update file first!",
+                Update(61959, new byte[16 + 1300], out w, frm => Drop(frm, 61959, new byte[8])));
+            Assert.Empty(w);
+        }
+
+        [Fact]
+        public void AnErrorDuringTheTransferLetsTheUserStartAgain()
+        {
+            // The amplifier answers the start ask, then refuses the next frame (it reports another
+            // product while the updater waits before sending the blocks).
+            Action<UpdateFrm> failOnce = frm =>
+            {
+                lock (DevOpt.StandInAmplifier.Written) DevOpt.StandInAmplifier.Written.Clear();
+                ThreadPool.QueueUserWorkItem(o =>
+                {
+                    Func<bool> asked = () => { lock (DevOpt.StandInAmplifier.Written) return DevOpt.StandInAmplifier.Written.Any(f => f[5] == 0x50); };
+                    while (!asked()) Thread.Sleep(1);
+                    Thread.Sleep(300);
+                    Environment.SetEnvironmentVariable("DSP_PROID", "61964");
+                });
+                Assert.Equal("Firmware update failed!", NextMessage(() => Call(frm, "btn_Ok_Click", null, EventArgs.Empty)));
+                Environment.SetEnvironmentVariable("DSP_PROID", null);
+            };
+            byte[][] w;
+            Assert.Equal("Firmware update succeeded!", Update(61959, new byte[16 + 1300], out w, failOnce));
+            Assert.Equal(0x5001, BitConverter.ToUInt16(w[0], 4));
         }
     }
 }

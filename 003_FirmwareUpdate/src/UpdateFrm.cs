@@ -187,7 +187,8 @@ namespace FirmwareUpdate
         /// </summary>
         private void ReadBinMess()
         {
-            // Any failure here is swallowed, so _binData keeps its previous value.
+            // Any failure here is swallowed. Once the text box shows a new file, _binData holds
+            // that file's data or nothing.
             try
             {
                 string path = dt.Rows[0]["filepath"].ToString();
@@ -196,6 +197,7 @@ namespace FirmwareUpdate
                 if (path == "" || name == "") return;
                 if (!File.Exists(path)) return;
                 txt_BinPath.Text = path;
+                _binData = null;
 
                 using (FileStream fs = System.IO.File.Open(path, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
@@ -226,7 +228,8 @@ namespace FirmwareUpdate
         private void InitiTable()
         {
             // Default settings: a single row with COM1, 115200 and empty file fields. The empty
-            // fields make ReadBinMess return early.
+            // fields make ReadBinMess return early. They are written to config.xml only when it
+            // is missing.
             dt = new DataTable();
             dt.Columns.Add("ports");
             dt.Columns.Add("brate");
@@ -242,10 +245,11 @@ namespace FirmwareUpdate
             dt.Rows.Add(dr);
 
             string path = Application.StartupPath + "\\config.xml";
+            if (File.Exists(path)) return;
             DataSet ds = new DataSet();
             ds.Tables.Add(dt.Copy());
-            // FileMode.Create overwrites config.xml. The file is written in GB2312 with 6-space
-            // indentation.
+            // FileMode.Create writes a new config.xml; one that exists keeps the chosen file. The
+            // file is written in GB2312 with 6-space indentation.
             FileStream fstream = new FileStream(path, FileMode.Create);
             XmlTextWriter objxmlTextWriter = new XmlTextWriter(fstream, Encoding.GetEncoding("gb2312"));
             objxmlTextWriter.Formatting = Formatting.Indented;
@@ -415,9 +419,10 @@ namespace FirmwareUpdate
                 _stop = true;
                 _num = 0;
                 // Byte 8 of the reply is the device error code; any nonzero value stops the
-                // update.
+                // update, and Start may be pressed again.
                 if (returndata[8] > 0)//ErrCode
                 {
+                    _isUpdating = false;
                     CCommon.ShowTips("C0016");//固件升级失败！
                     return;
                 }
@@ -529,14 +534,23 @@ namespace FirmwareUpdate
             string path = Application.StartupPath + "\\config.xml";
             DataSet ds = new DataSet();
             ds.Tables.Add(dt.Copy());
-            FileStream fstream = new FileStream(path, FileMode.Create);
-            XmlTextWriter objxmlTextWriter = new XmlTextWriter(fstream, Encoding.GetEncoding("gb2312"));
-            objxmlTextWriter.Formatting = Formatting.Indented;
-            objxmlTextWriter.Indentation = 6;
-            objxmlTextWriter.WriteStartDocument();
-            ds.WriteXml(objxmlTextWriter);
-            objxmlTextWriter.Close();
-            fstream.Close();
+            try
+            {
+                using (FileStream fstream = new FileStream(path, FileMode.Create))
+                {
+                    XmlTextWriter objxmlTextWriter = new XmlTextWriter(fstream, Encoding.GetEncoding("gb2312"));
+                    objxmlTextWriter.Formatting = Formatting.Indented;
+                    objxmlTextWriter.Indentation = 6;
+                    objxmlTextWriter.WriteStartDocument();
+                    ds.WriteXml(objxmlTextWriter);
+                    objxmlTextWriter.Close();
+                    fstream.Close();
+                }
+            }
+            catch (Exception _ex)
+            {
+                MessageBox.Show(_ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void c_DragEnter(object sender, DragEventArgs e)
@@ -553,9 +567,12 @@ namespace FirmwareUpdate
         /// </summary>
         private void UpdateFrm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Stops sending and closes the device before the form goes away.
+            if (e.CloseReason == CloseReason.ApplicationExitCall) return; // Mono's Application.Exit raises FormClosing again
+            // Stops sending, closes the device and drops the device callbacks before the form goes away.
             UsbDataSend.SendStop();
             UsbDataSend.CloseUSB();
+            UsbDataSend.DevRecData -= DevRecData;
+            UsbDataSend.OnDeviceRemoved -= OnDeviceRemoved;
             if (!ExitApp) Application.Exit();
         }
 
