@@ -59,6 +59,25 @@ namespace Tests
             AppHost.Ui(() => CSysMess.SystemSet.DelayUnit = unit);
         }
 
+        [Fact]
+        public void PressOnASpeakersDelayBox_IsOneMouseDown()
+        {
+            OpenDelay();
+            SpeakControl spk = Ctl<SpeakControl>(Delay, "Out1");
+            int downs = AppHost.Ui(() =>
+            {
+                int n = 0;
+                MouseEventHandler h = (s, e) => n++;
+                spk.MouseDown += h;
+                UpDownText up = Ctl<UpDownText>(spk, "upText");
+                typeof(UpDownText).GetMethod("txt_MouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(up, new object[] { up, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0) });
+                spk.MouseDown -= h;
+                return n;
+            });
+            Assert.Equal(1, downs);
+        }
+
         static byte[] LastPayloadOrNull()
         {
             lock (StandInAmplifier.Written)

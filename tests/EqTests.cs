@@ -67,6 +67,23 @@ namespace Tests
         }
 
         [Fact]
+        public void FcSliderBounds_AreLogScaledLikeItsValue()
+        {
+            int[] range = AppHost.Ui(() =>
+            {
+                using (EqControl eq = new EqControl())
+                {
+                    eq.ValueType = EqControl.ChangeType.Fc;
+                    eq.MaxValue = 20000;
+                    eq.MinValue = 20;
+                    WinCtls.MyNewTrackBar bar = Field<WinCtls.MyNewTrackBar>(eq, "tBar");
+                    return new[] { bar.Minimum, bar.Maximum };
+                }
+            });
+            Assert.Equal(new[] { 130103, 430103 }, range);
+        }
+
+        [Fact]
         public void ResetEq_PutsEveryBandBackToItsDefaults_AndSendsThem()
         {
             Home();

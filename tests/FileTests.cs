@@ -121,6 +121,7 @@ namespace Tests
                 CSysMess.PresetAdmin = true;
                 CSysMess.Dm.ChGainList["Out2"].Gain = -345;
                 CSysMess.Dm.MainGain.Gain = -1200;
+                CSysMess.Dm.SrcVols.Vols[2] = 11;
                 return CSysMess.Dm.DevUnit;
             });
             using (DialogScript d = new DialogScript(path, DialogResult.OK))
@@ -135,6 +136,7 @@ namespace Tests
             {
                 CSysMess.Dm.ChGainList["Out2"].Gain = 0;
                 CSysMess.Dm.MainGain.Gain = 0;
+                CSysMess.Dm.SrcVols.Vols[2] = 0;
                 return Ids(AppCommon.SetDevAllData(0));
             });
             int mark = Mark();
@@ -148,7 +150,8 @@ namespace Tests
             Assert.Equal(chain, Ids(frames));
             Assert.Equal(-345, BitConverter.ToInt16(Data(frames.Last(f => Id(f) == 0x0302)), 2 + 4 * 2));
             Assert.Equal(-1200, BitConverter.ToInt16(Data(frames.Last(f => Id(f) == 0x1101)), 0));
-            Assert.Equal(new[] { -345, -1200 }, AppHost.Ui(() => new int[] { CSysMess.Dm.ChGainList["Out2"].Gain, CSysMess.Dm.MainGain.Gain }));
+            Assert.Equal(11, BitConverter.ToInt16(Data(frames.Last(f => Id(f) == 0x1103)), 2 * 2));
+            Assert.Equal(new[] { -345, -1200, 11 }, AppHost.Ui(() => new int[] { CSysMess.Dm.ChGainList["Out2"].Gain, CSysMess.Dm.MainGain.Gain, CSysMess.Dm.SrcVols.Vols[2] }));
 
             // The same preset from another product is refused without a question.
             DevFactory fac = (DevFactory)ObjHelper.DeserializeObject(File.ReadAllBytes(file));
@@ -159,6 +162,15 @@ namespace Tests
             {
                 Menu("btn_File", "ts_Load");
                 Assert.Equal(new[] { "file" }, d.Seen);
+            }
+            Assert.Empty(Frames(mark));
+
+            // A file that is not a preset is reported, and nothing is sent.
+            File.WriteAllBytes(file, new byte[] { 1, 2, 3 });
+            using (DialogScript d = new DialogScript(file, DialogResult.OK))
+            {
+                Menu("btn_File", "ts_Load");
+                Assert.Equal(new[] { "file", "FrmMessBox" }, d.Seen);
             }
             Assert.Empty(Frames(mark));
         }

@@ -393,6 +393,34 @@ namespace Tests
         }
 
         [Fact]
+        public void UnderACommaDecimalCulture_ABoxKeepsItsValue_AndLeavingItUnchangedSendsNothing()
+        {
+            Home();
+            Type(F3, "upTxt_Ng", "-70.5");
+            int m = Mark();
+            UpDownText ng = Ctl<UpDownText>(F3, "upTxt_Ng");
+            // One call on the UI thread: a culture set there lasts only for that call.
+            float value = AppHost.Ui(() =>
+            {
+                CultureInfo old = System.Threading.Thread.CurrentThread.CurrentCulture;
+                try
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                    ng.Places = 1;
+                    Type(ng, ((TextBox)typeof(UpDownText).GetField("txt", Any).GetValue(ng)).Text);
+                    return ng.Value;
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = old;
+                }
+            });
+            Assert.Equal(-70.5f, value);
+            AppHost.WaitIdle();
+            Assert.Empty(Sent(0x1501, m));
+        }
+
+        [Fact]
         public void Presets_SlotsOneToThreeNeedTheLogin_SaveAsksBeforeOverwriting_LoadReadsTheSlot()
         {
             Home();

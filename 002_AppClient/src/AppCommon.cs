@@ -669,6 +669,7 @@ namespace AppClient
             CSysMess.Dm.MainGain = arc.MainGain.Copy();
             CSysMess.Dm.NoiseGate = arc.NioseGate.Copy();
             CSysMess.Dm.RemDelay = arc.RemDelay.Copy();
+            CSysMess.Dm.SrcVols = arc.SrcVols.Copy();
             int bb = 0;
             // The key arrays are copied before the loops because assigning through the indexer
             // during a foreach over Keys would invalidate the enumerator.
@@ -839,13 +840,14 @@ namespace AppClient
                 //.xls  连接字符串
                 string strcon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file + ";Extended Properties='Excel 8.0;HDR=False;IMEX=1'";
                 //创建连接
-                OleDbConnection conn = new OleDbConnection(strcon);
-                conn.Open();//打开连接
-                string strCom = "SELECT * FROM  [Sheet1$]";
-                OleDbDataAdapter myCommand = new OleDbDataAdapter(strCom, conn);
                 DataSet myDataSet = new DataSet();
-                myCommand.Fill(myDataSet, "Sheet1");
-                conn.Close();
+                using (OleDbConnection conn = new OleDbConnection(strcon)) {
+                    conn.Open();//打开连接
+                    string strCom = "SELECT * FROM  [Sheet1$]";
+                    OleDbDataAdapter myCommand = new OleDbDataAdapter(strCom, conn);
+                    myCommand.Fill(myDataSet, "Sheet1");
+                    conn.Close();
+                }
                 if (myDataSet == null || myDataSet.Tables.Count <= 0) return null;
                 return myDataSet.Tables[0];
             }

@@ -110,7 +110,8 @@ namespace AppClient
 			set
 			{
                 _maxValue = value;
-                tBar.Maximum = Convert.ToInt32(_maxValue * 100);
+                // Fc sits on the slider as log10(Hz) × 100000, as in ValueType.
+                tBar.Maximum = _valuetype == ChangeType.Fc ? Convert.ToInt32(float.Parse(Math.Log10(_maxValue).ToString("0.00000")) * 100000) : Convert.ToInt32(_maxValue * 100);
 				switch (_valuetype)
 				{				    
 					case ChangeType.Gain:
@@ -164,7 +165,7 @@ namespace AppClient
 			set
 			{
                 _minValue = value;
-                tBar.Minimum = Convert.ToInt32(_minValue * 100);
+                tBar.Minimum = _valuetype == ChangeType.Fc ? Convert.ToInt32(float.Parse(Math.Log10(_minValue).ToString("0.00000")) * 100000) : Convert.ToInt32(_minValue * 100);
 				switch (_valuetype)
 				{
 					case ChangeType.Gain:
@@ -858,7 +859,7 @@ namespace AppClient
 			SizeF _size = _g.MeasureString(_indexText, _textFont);
 			// The index text is centred horizontally and drawn one pixel above the top edge.
 			RectangleF _r = new RectangleF((this.Width - _size.Width)/2, -1, _size.Width, _size.Height);
-			_g.DrawString(_indexText, _textFont, new SolidBrush(Color.DarkGray), _r);			
+			_g.DrawString(_indexText, _textFont, Brushes.DarkGray, _r);			
 		}  
 
         void c_MouseDown(object sender, MouseEventArgs e)

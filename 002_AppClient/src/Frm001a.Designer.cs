@@ -17,6 +17,7 @@ namespace AppClient
             {
                 components.Dispose();
             }
+            DevOpt.UsbDataSend.DataReceived -= DataReceived;
             base.Dispose(disposing);
         }
 

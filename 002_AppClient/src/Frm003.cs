@@ -280,6 +280,7 @@ namespace AppClient
                 CSysMess.Dm.HpList[_chn].Bypass = CSysMess.Dm.HpList[_chn].Fc <= 20 ? (byte)1 : (byte)0;
 
                 if (chn != "") CSysMess.Dm.HpList[chn] = CSysMess.Dm.HpList[_chn].Copy();
+                if (tmHlp.Enabled && tmHlp.HlpfType != "H") tmHlp_Elapsed(tmHlp, null); // the pending low-pass goes first
                 tmHlp.HlpfType = "H";
             }
             else
@@ -293,6 +294,7 @@ namespace AppClient
                 CSysMess.Dm.LpList[_chn].Bypass = CSysMess.Dm.LpList[_chn].Fc >= 20000 ? (byte)1 : (byte)0;
 
                 if (chn != "") CSysMess.Dm.LpList[chn] = CSysMess.Dm.LpList[_chn].Copy();
+                if (tmHlp.Enabled && tmHlp.HlpfType != "L") tmHlp_Elapsed(tmHlp, null); // the pending high-pass goes first
                 tmHlp.HlpfType = "L";
             }
 
@@ -300,7 +302,8 @@ namespace AppClient
             f.RefreshHlp();
             RefreshFc();
             // The device write is deferred to tmHlp (150 ms) so that fast spinning does not send
-            // one packet per step. HlpfType picks which side the tick sends.
+            // one packet per step. HlpfType picks which side the tick sends; a change to the other
+            // side sends the pending one at once.
             tmHlp.Enabled = true;
         }
 
@@ -608,7 +611,8 @@ namespace AppClient
             byte ch = Convert.ToByte(upText.Name.Split('_')[1]);
             CSysMess.Dm.BoosterList[ch].Value = Convert.ToInt16(upText.Value.ToString());
             // The booster write is deferred for 150 ms. Only the last-changed booster index is
-            // remembered for the tick.
+            // remembered for the tick, so a pending other booster is sent first.
+            if (tm_Booster.Enabled && tm_Booster.Channel != ch.ToString()) tm_Booster_Elapsed(tm_Booster, null);
             tm_Booster.Channel = ch.ToString();
             tm_Booster.Enabled = true;
         }

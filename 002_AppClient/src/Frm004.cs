@@ -361,6 +361,7 @@ namespace AppClient
                 {
                     Frm001a frm = new Frm001a();
                     frm.ShowDialog();
+                    frm.Dispose();
                     if (frm.DialogResult != DialogResult.OK)
                         return;
                 }
@@ -853,6 +854,7 @@ namespace AppClient
         {
             if (AppCommon.ShowYesNoQuestion("M0020") != DialogResult.Yes)
                 return;
+            _datalist.Clear();
             byte[] datalist = null;
             byte TmpInt = byte.Parse(_chn.Replace("Out", ""));
             int index = 0;

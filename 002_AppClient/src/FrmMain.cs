@@ -756,30 +756,37 @@ namespace AppClient
             openFileDialog.RestoreDirectory = true;
             if (openFileDialog.ShowDialog() != DialogResult.OK) return;
             string filePath = openFileDialog.FileName;
-            using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+            try
             {
-                byte[] datas = new byte[fs.Length];
-                fs.Read(datas, 0, (int)fs.Length);
-                fs.Close();
-                object obj1 = ObjHelper.DeserializeObject(datas);
-                _fac = (DevFactory)obj1;
+                using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+                {
+                    byte[] datas = new byte[fs.Length];
+                    fs.Read(datas, 0, (int)fs.Length);
+                    fs.Close();
+                    object obj1 = ObjHelper.DeserializeObject(datas);
+                    _fac = (DevFactory)obj1;
 
-                if (CSysMess.Dm.DevInfo.ProId != _fac.ProId) return;
-                if (AppCommon.ShowYesNoQuestion("M0005") != DialogResult.Yes) return;
+                    if (CSysMess.Dm.DevInfo.ProId != _fac.ProId) return;
+                    if (AppCommon.ShowYesNoQuestion("M0005") != DialogResult.Yes) return;
 
-                AppCommon.TempPreset = AppCommon.BuildPreset();
-                AppCommon.TempMcu = AppCommon.BuildMcuPreset();
-                AppCommon.TbCurrPreset(_fac.Presets[0]);
-                AppCommon.TbCurrMcuPreset(_fac.McuPreset);
+                    AppCommon.TempPreset = AppCommon.BuildPreset();
+                    AppCommon.TempMcu = AppCommon.BuildMcuPreset();
+                    AppCommon.TbCurrPreset(_fac.Presets[0]);
+                    AppCommon.TbCurrMcuPreset(_fac.McuPreset);
 
-                _datalist = AppCommon.SetDevAllData(0);
-                AppCommon.SetBar(this);
-                FrmBar bar = this.Controls["FrmBar"] as FrmBar;
-                bar.Maximum = _datalist.Count;
+                    _datalist = AppCommon.SetDevAllData(0);
+                    AppCommon.SetBar(this);
+                    FrmBar bar = this.Controls["FrmBar"] as FrmBar;
+                    bar.Maximum = _datalist.Count;
 
-                _isRead = true;
-                UsbDataSend.DataList.Enqueue(_datalist.Dequeue());
-                RefreshForm();
+                    _isRead = true;
+                    UsbDataSend.DataList.Enqueue(_datalist.Dequeue());
+                    RefreshForm();
+                }
+            }
+            catch (Exception ex)
+            {
+                AppCommon.ShowTips(ex.ToString());
             }
         }
 
@@ -827,7 +834,12 @@ namespace AppClient
                 }
                 data++;
             }
-            if (dataList.Count == 0) return;
+            if (dataList.Count == 0)
+            {
+                // No user preset to read: the two fixed presets above are the whole archive.
+                SaveFac(_fac, _savePath);
+                return;
+            }
             while (dataList.Count > 0) this._datalist.Enqueue(dataList.Dequeue()); //第一个预设
 
             AppCommon.SetBar(this);

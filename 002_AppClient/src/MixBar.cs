@@ -373,7 +373,7 @@ namespace AppClient
         /// <summary>
         /// 刻度大格的步进值
         /// </summary>
-        [Description("刻度最大格步进值"), Category("附加属性"), DefaultValue(100)]
+        [Description("刻度最大格步进值"), Category("附加属性"), DefaultValue(1)]
         public int TickLargeStep
         {
             get { return _tickLargeStep; }
@@ -726,8 +726,8 @@ namespace AppClient
             this.tBar.IndentHeight = 0;
             this.tBar.IndentWidth = 0;
             this.tBar.Location = new System.Drawing.Point(192, 21);
-            this.tBar.Maximum = 22000;
-            this.tBar.Minimum = 20;
+            this.tBar.Maximum = 10000;
+            this.tBar.Minimum = 0;
             this.tBar.Name = "tBar";
             this.tBar.NormalImage = ((System.Drawing.Image)(resources.GetObject("tBar.NormalImage")));
             this.tBar.pressedImage = ((System.Drawing.Image)(resources.GetObject("tBar.pressedImage")));

@@ -33,6 +33,7 @@ namespace AppClient
             upText.ValueChanged += upText_ValueChanged;
             foreach (Control item in Controls)
             {
+                if (item == upText) continue; // upText already has it above
                 item.MouseDown += Other_MouseDown;
             }
             btn_Spk.Click += btn_Spk_Click;
@@ -337,21 +338,21 @@ namespace AppClient
                 }
                 else if (_textAlign == Align.Bottom)
                 {
-                    Width = upText.Width;
+                    Width = Math.Max(upText.Width, btn_Spk.Width);
                     Height = btn_Spk.Height + upText.Height + Offset;
                     btn_Spk.Left = (Width - btn_Spk.Width) / 2;
                     btn_Spk.Top = 0;
 
                     upText.Top = btn_Spk.Bottom + Offset;
-                    upText.Left = 0;
+                    upText.Left = (Width - upText.Width) / 2;
                 }
                 else
                 {
-                    Width = upText.Width;
+                    Width = Math.Max(upText.Width, btn_Spk.Width);
                     Height = btn_Spk.Height + upText.Height + Offset;
 
                     upText.Top = 0;
-                    upText.Left = 0;
+                    upText.Left = (Width - upText.Width) / 2;
 
                     btn_Spk.Left = (Width - btn_Spk.Width) / 2;
                     btn_Spk.Top = upText.Bottom + Offset;

@@ -168,7 +168,7 @@ namespace AppClient
                 string format = "0.".PadRight(_places + 2, '0');
                 // Re-rounds the stored value to the new count; with one place, -12.34 becomes
                 // -12.3.
-                _value = (float)Convert.ToDecimal(_value.ToString(format), culture);
+                _value = (float)Convert.ToDecimal(_value.ToString(format, culture), culture);
                 if (_value == _minValue && _minValueText != "")
                 {
                     txt.Text = _minValueText;
@@ -947,7 +947,7 @@ namespace AppClient
             if (newvalue < _minValue) newvalue = _minValue;
             // The old value is formatted and parsed again so it is compared at the same precision
             // as the new one.
-            float v = float.Parse(_value.ToString(format), culture);
+            float v = float.Parse(_value.ToString(format, culture), culture);
 
             // Assigned even when unchanged, so the text is rewritten in the standard format with
             // the unit or MinValueText.
@@ -1033,7 +1033,7 @@ namespace AppClient
         /// <param name="e"></param>
         void txt_TextChanged(object sender, EventArgs e)
         {
-            base.OnSizeChanged(e);
+            base.OnTextChanged(e);
         }
         /// <summary>
         /// 鼠标滚轮滚动时，数值增加或者减小
@@ -1115,7 +1115,7 @@ namespace AppClient
                     }
                     break;
                 case 39://Right
-                    SendKeys.Send("-{TAB}");
+                    SendKeys.Send("{TAB}");
                     break;
                 case 13://Enter
                     // Enter parses the text the same way txt_Validated does, clamps it, and writes
@@ -1170,7 +1170,7 @@ namespace AppClient
             // Raises the repeat rate once the press is older than 500 ms. The first repeats come
             // every 200 ms and later ones every 20 ms, so a 0.1 step then moves about 5 units per
             // second. The interval only drops here; OnMouseUp sets it back to 200 ms.
-            if (new TimeSpan(DateTime.Now.Ticks - mouseDownTime.Ticks).Milliseconds > 500)
+            if (new TimeSpan(DateTime.Now.Ticks - mouseDownTime.Ticks).TotalMilliseconds > 500)
             {
                 tm.Interval = 20;
             }
