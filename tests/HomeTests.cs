@@ -407,7 +407,7 @@ namespace Tests
                 {
                     System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
                     ng.Places = 1;
-                    Type(ng, ((TextBox)typeof(UpDownText).GetField("txt", Any).GetValue(ng)).Text);
+                    Type(ng, Field<TextBox>(ng, "txt").Text);
                     return ng.Value;
                 }
                 finally
