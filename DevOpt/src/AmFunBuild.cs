@@ -28,8 +28,6 @@ namespace DevOpt
             lstD.Add(0x00);
             lstD.Add(0x00);
 
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
-
             UsbDataSend.DataList.Enqueue(lstD.ToArray());
         }
 
@@ -111,7 +109,6 @@ namespace DevOpt
             lstD.Add(0x00);
 
             data = lstD.ToArray();
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
 
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
         }
@@ -132,7 +129,6 @@ namespace DevOpt
             lstD.Add(0x00);
 
             data = lstD.ToArray();
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
 
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
         }
@@ -204,8 +200,6 @@ namespace DevOpt
 
             data = lstD.ToArray();
 
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
-
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
         }
         public static void PstSave(ushort pId,byte pIndex,string pName, bool send, ref byte[] data)
@@ -259,8 +253,6 @@ namespace DevOpt
             lstD.AddRange(B);
 
             data = lstD.ToArray();
-
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
 
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
         }
@@ -546,7 +538,6 @@ namespace DevOpt
             lstD.AddRange(B);
 
             data = lstD.ToArray();
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
 
 
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
@@ -584,7 +575,6 @@ namespace DevOpt
             lstD.AddRange(B);
 
             data = lstD.ToArray();
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
 
 
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
@@ -698,7 +688,6 @@ namespace DevOpt
             lstD.AddRange(B);
 
             data = lstD.ToArray();
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
 
 
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
@@ -778,7 +767,6 @@ namespace DevOpt
             lstD.AddRange(B);
 
             data = lstD.ToArray();
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
 
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
         }
@@ -1154,7 +1142,6 @@ namespace DevOpt
             lstD.AddRange(B);
 
             data = lstD.ToArray();
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
 
 
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
@@ -1262,7 +1249,6 @@ namespace DevOpt
             lstD.AddRange(B);
 
             data = lstD.ToArray();
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
 
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
         }
@@ -1294,7 +1280,6 @@ namespace DevOpt
             lstD.AddRange(B);
 
             data = lstD.ToArray();
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
 
 
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
@@ -1480,7 +1465,6 @@ namespace DevOpt
             lstD.AddRange(B);
 
             data = lstD.ToArray();
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
 
 
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
@@ -1529,7 +1513,6 @@ namespace DevOpt
             lstD.AddRange(B);
 
             data = lstD.ToArray();
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
 
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
         }
@@ -1599,7 +1582,6 @@ namespace DevOpt
             lstD.AddRange(B);
 
             data = lstD.ToArray();
-            String t = CCommon.ByteToString(data, data.Length);
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
         }
         public static void MainSrcAttenGet(ushort pId, bool send, ref byte[] data)
@@ -1619,7 +1601,6 @@ namespace DevOpt
             lstD.Add(0x00);
 
             data = lstD.ToArray();
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
 
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
         }
@@ -1644,7 +1625,6 @@ namespace DevOpt
             lstD.AddRange(B);
 
             data = lstD.ToArray();
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
 
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
         }
@@ -1775,7 +1755,6 @@ namespace DevOpt
             lstD.Add(0x00);
 
             data = lstD.ToArray();
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
 
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
         }
@@ -1823,7 +1802,6 @@ namespace DevOpt
             lstD.Add(0x00);
 
             data = lstD.ToArray();
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
         }
         public static void FctrLearning(ushort pId, byte keynum, bool send, ref byte[] data)
@@ -1847,7 +1825,6 @@ namespace DevOpt
             lstD.AddRange(B);
 
             data = lstD.ToArray();
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
 
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
         }
@@ -1876,7 +1853,6 @@ namespace DevOpt
             lstD.AddRange(B);
 
             data = lstD.ToArray();
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
 
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
         }
@@ -1897,7 +1873,6 @@ namespace DevOpt
             lstD.Add(0x00);
 
             data = lstD.ToArray();
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
 
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
         }
@@ -1922,7 +1897,6 @@ namespace DevOpt
             lstD.AddRange(B);
 
             data = lstD.ToArray();
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
 
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
         }
@@ -1942,7 +1916,6 @@ namespace DevOpt
             lstD.Add(0x00);
 
             data = lstD.ToArray();
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
         }
         public static void LoudnessMultiGet(ushort pId, byte count, bool send, ref byte[] data)
@@ -1966,7 +1939,6 @@ namespace DevOpt
             lstD.AddRange(B);
 
             data = lstD.ToArray();
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
         }
         public static void LoudnessSet(ushort pId, M_Loudness ld, bool send, ref byte[] data)
@@ -2074,7 +2046,6 @@ namespace DevOpt
             lstD.Add(0x00);
             
             data = lstD.ToArray();
-            String t = CCommon.ByteToString(lstD.ToArray(), lstD.Count);
             if (CSysMess.Dm.Online && send) UsbDataSend.DataList.Enqueue(data);
 
         }

@@ -59,8 +59,7 @@ namespace DevOpt
 
         public P_Gain Copy()
         {
-            P_Gain c = (P_Gain)this.MemberwiseClone();
-            return c;
+            return (P_Gain)MemberwiseClone();
         }
     }
 
@@ -76,8 +75,7 @@ namespace DevOpt
 
         public M_Gain Copy()
         {
-            M_Gain c = (M_Gain)this.MemberwiseClone();
-            return c;
+            return (M_Gain)MemberwiseClone();
         }
     }
 
@@ -92,8 +90,7 @@ namespace DevOpt
 
         public P_Delay Copy()
         {
-            P_Delay c = (P_Delay)this.MemberwiseClone();
-            return c;
+            return (P_Delay)MemberwiseClone();
         }
     }
 
@@ -109,8 +106,7 @@ namespace DevOpt
 
         public P_DelayMode Copy()
         {
-            P_DelayMode c = (P_DelayMode)this.MemberwiseClone();
-            return c;
+            return (P_DelayMode)MemberwiseClone();
         }
     }
 
@@ -128,8 +124,7 @@ namespace DevOpt
 
         public P_Eq Copy()
         {
-            P_Eq c = (P_Eq)this.MemberwiseClone();
-            return c;
+            return (P_Eq)MemberwiseClone();
         }
     }
 
@@ -145,8 +140,7 @@ namespace DevOpt
 
         public P_Hlp Copy()
         {
-            P_Hlp c = (P_Hlp)this.MemberwiseClone();
-            return c;
+            return (P_Hlp)MemberwiseClone();
         }
     }
 
@@ -160,8 +154,7 @@ namespace DevOpt
 
         public P_Comp Copy()
         {
-            P_Comp c = (P_Comp)this.MemberwiseClone();
-            return c;
+            return (P_Comp)MemberwiseClone();
         }
     }
 
@@ -177,8 +170,7 @@ namespace DevOpt
 
         public M_OutMode Copy()
         {
-            M_OutMode c = (M_OutMode)this.MemberwiseClone();
-            return c;
+            return (M_OutMode)MemberwiseClone();
         }
     }
 
@@ -193,8 +185,7 @@ namespace DevOpt
 
         public M_Booster Copy()
         {
-            M_Booster c = (M_Booster)this.MemberwiseClone();
-            return c;
+            return (M_Booster)MemberwiseClone();
         }
     }
 
@@ -209,8 +200,7 @@ namespace DevOpt
 
         public M_RemDelay Copy()
         {
-            M_RemDelay c = (M_RemDelay)this.MemberwiseClone();
-            return c;
+            return (M_RemDelay)MemberwiseClone();
         }
     }
 
@@ -225,8 +215,7 @@ namespace DevOpt
 
         public M_NoiseGate Copy()
         {
-            M_NoiseGate c = (M_NoiseGate)this.MemberwiseClone();
-            return c;
+            return (M_NoiseGate)MemberwiseClone();
         }
     }
 
@@ -241,8 +230,7 @@ namespace DevOpt
 
         public M_InSrc Copy()
         {
-            M_InSrc c = (M_InSrc)this.MemberwiseClone();
-            return c;
+            return (M_InSrc)MemberwiseClone();
         }
     }
 
@@ -256,8 +244,7 @@ namespace DevOpt
 
         public M_Mix Copy()
         {
-            M_Mix c = (M_Mix)this.MemberwiseClone();
-            return c;
+            return (M_Mix)MemberwiseClone();
         }
     }
 
@@ -271,8 +258,7 @@ namespace DevOpt
 
         public M_SrcAtten Copy()
         {
-            M_SrcAtten c = (M_SrcAtten)this.MemberwiseClone();
-            return c;
+            return (M_SrcAtten)MemberwiseClone();
         }
     }
 
@@ -338,8 +324,7 @@ namespace DevOpt
 
         public M_Loudness Copy()
         {
-            M_Loudness c = (M_Loudness)this.MemberwiseClone();
-            return c;
+            return (M_Loudness)MemberwiseClone();
         }
     }
 

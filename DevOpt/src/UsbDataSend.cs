@@ -107,8 +107,7 @@ namespace DevOpt
                                         // first. For example, bytes 0x02 0x25 give 0x2502. A
                                         // queued frame shorter than 6 bytes throws here, and the
                                         // outer catch then ends the loop.
-                                        byte[] a = new byte[2] { write[4], write[5] };
-                                        var commandId = BitConverter.ToUInt16(a, 0);
+                                        var commandId = BitConverter.ToUInt16(write, 4);
                                         _fid = commandId;
 
 
@@ -155,7 +154,7 @@ namespace DevOpt
                                         // bytes from an earlier reply cannot be joined onto this
                                         // command's reply.
                                         received_count = 0;
-                                        Array.Clear(buffer, 0, 1024);
+                                        Array.Clear(buffer, 0, buffer.Length);
 
 
                                         // _resucc is set by the receive handler on another thread.
@@ -286,18 +285,18 @@ namespace DevOpt
 
 
         /// <summary>
-        /// Copies len bytes starting at starIndex in reverse order. This turns a big-endian field
+        /// Copies len bytes starting at startIndex in reverse order. This turns a big-endian field
         /// into low-byte-first order; for example, bytes 0x00 0x04 become 0x04 0x00. Returns null
         /// when the frame is too short.
         /// </summary>
-        public static byte[] GetByteData(byte[] frame, int starIndex, int len)
+        public static byte[] GetByteData(byte[] frame, int startIndex, int len)
         {
             byte[] des = new byte[len];
-            if (frame.Length < starIndex + len)
+            if (frame.Length < startIndex + len)
                 return null;
             for (int i = 0; i < len; i++)
             {
-                des[len - 1 - i] = frame[starIndex + i];
+                des[len - 1 - i] = frame[startIndex + i];
             }
             return des;
         }
@@ -315,7 +314,7 @@ namespace DevOpt
                 String sdatalen = CCommon.ByteArrToStr(datalen, 2);
                 ushort tdatalen = Convert.ToUInt16(sdatalen, 16);
                 ushort sum = 0;
-                byte[] databuf = GetByteData(frame, 8, (int)tdatalen);
+                byte[] databuf = GetByteData(frame, 8, tdatalen);
                 if (databuf == null)
                     return false;
                 for (int i = 0; i < tdatalen; i++)
@@ -328,7 +327,7 @@ namespace DevOpt
                     return false;
                 String tchecksum = CCommon.ByteArrToStr(checksum, 2);
                 ushort tsum = Convert.ToUInt16(tchecksum, 16);
-                if (Convert.ToUInt16(sum) == tsum)
+                if (sum == tsum)
                     return true;
             }
             catch (Exception ex)
@@ -615,7 +614,6 @@ namespace DevOpt
                     break;
                 case 0x104:
 
-                    String s = CCommon.ByteToString(recdata, recdata.Length);
                     AmAnalFun.AnalPstNames(recdata);
                     if (DataReceived != null)
                         DataReceived(write, recdata, commandId);
