@@ -250,7 +250,6 @@ namespace AppClient
             // InlitDevMess must have filled those lists first.
             AmFunBuild.ChDelayMultiGet(CSysMess.Dm.DevInfo.ProId, pindex, (byte)CSysMess.Dm.DelayList.Keys.Count, false, ref packageData);
             qb.Enqueue(packageData);
-            string delayDatas = CCommon.ByteToString(packageData, packageData.Length);
             AmFunBuild.ChDelayModeGet(CSysMess.Dm.DevInfo.ProId, pindex, false, ref packageData);
             qb.Enqueue(packageData);
             // Compressor packets are added only when the model has compressor channels.
@@ -808,7 +807,7 @@ namespace AppClient
                     CSysMess.SystemSet.SysLang = "L001";
                     CSysMess.SysLang = CSysMess.SystemSet.SysLang;
                     CSysMess.SystemSet.SendIp = "192.168.10.1";
-                    CSysMess.SystemSet.SendPort = (ushort)1030;
+                    CSysMess.SystemSet.SendPort = 1030;
                     CSysMess.SystemSet.RecPort = 1020;
                     // The defaults are written to disk so that later starts take the file branch.
                     CCommon.SaveSystemSet();
@@ -1283,7 +1282,6 @@ namespace AppClient
             // width:height:left:top:fontsize, and widths and lefts scale by newx while heights,
             // tops and font sizes scale by newy.
             foreach (Control con in cons.Controls) {
-                string scon = cons.Name;
                 if (con.Tag == null) continue;
                 string[] tag = con.Tag.ToString().Split(':');
                 float ft;

@@ -242,7 +242,6 @@ namespace AppClient
                 // Because _gain is stored before the text field is set, a programmatic set does
                 // not raise ValueChanged through the field's handler.
                 _gain = value;
-                string _str = "0.".PadRight(upText_Gain.Places + 2, '0');
                 upText_Gain.Value = _gain;
 				if (_valuetype == ChangeType.Gain)
 				{
@@ -299,7 +298,7 @@ namespace AppClient
         {
             set
             {
-                this.Fc = Convert.ToUInt32(value);
+                this.Fc = value;
             }
             get
             {
@@ -315,7 +314,6 @@ namespace AppClient
 			set
             {
                 _q = value;
-                string _str = "0.".PadRight(upText_Q.Places + 2, '0');
                 upText_Q.Value = _q;
 				if (_valuetype == ChangeType.Q)
 				{
@@ -624,7 +622,6 @@ namespace AppClient
         {
             float f_v = _fc;
             _fc = Convert.ToUInt32(upText_Fc.Value);
-            int _fc_value = Convert.ToInt32(_fc * 100);
             if (_valuetype == ChangeType.Fc)
             {
                 // The same log10 × 100000 mapping as in ValueType keeps typed frequencies and
@@ -700,7 +697,7 @@ namespace AppClient
                     _f_value = upText_Fc.Value;
                     // This reverses the log mapping and rounds to 0.1 Hz before converting to
                     // whole Hz. For example, 300000 → 10^3.0 = 1000.0 → 1000.
-                    _f_temp = float.Parse(Math.Pow(10, (double)(tBar.Value / 100000f)).ToString("0.0"));
+                    _f_temp = float.Parse(Math.Pow(10, tBar.Value / 100000f).ToString("0.0"));
                     _fc = Convert.ToUInt32(_f_temp);
                     upText_Fc.Value = _fc;
                     if (_f_value != _fc)
@@ -827,7 +824,7 @@ namespace AppClient
                     }
                     break;
                 case ChangeType.Fc:
-                    _now_fc_value = float.Parse(Math.Pow(10, (double)(tBar.Value / 100000f)).ToString("0.0"));
+                    _now_fc_value = float.Parse(Math.Pow(10, tBar.Value / 100000f).ToString("0.0"));
                     _fc = Convert.ToUInt32(_now_fc_value);
                     _now_fc_value = upText_Fc.Value;
                     upText_Fc.Value = _fc;
@@ -887,7 +884,6 @@ namespace AppClient
         {
             base.OnResize(e);
             float _x = this.Width / X;
-            float _y = this.Height / Y;
             // The font is rebuilt on every resize, so a TextFont set by a caller is replaced at
             // the next resize.
             _textFont = new System.Drawing.Font("Verdana", txt * _x, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

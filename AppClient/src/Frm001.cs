@@ -71,8 +71,7 @@ namespace AppClient
             {
                 if (fmain.Name != "FrmMain")
                     continue;
-                FrmMain f2 = fmain as FrmMain;
-                return f2;
+                return fmain as FrmMain;
             }
             return null;
         }
@@ -84,22 +83,22 @@ namespace AppClient
             if (!_isRead)
                 return;
             this.Invoke(new MethodInvoker(()=>{
-                FrmMain f2 = FindMain();
-                FrmBar f3 = f2.Controls["FrmBar"] as FrmBar;
-                if (f3 == null)
+                FrmMain main = FindMain();
+                FrmBar bar = main.Controls["FrmBar"] as FrmBar;
+                if (bar == null)
                     return;
                 if (_datalist.Count == 0)
                 {
                     _isRead = false;
-                    f3.BarValue = f3.Maximum;
-                    f3.Close();
-                    f2.RefreshForm();
+                    bar.BarValue = bar.Maximum;
+                    bar.Close();
+                    main.RefreshForm();
                 }
                 else
                 {
                     // The bar shows frames acknowledged. For example, with Maximum 6 and 4 frames
                     // still queued, it reads 2.
-                    f3.BarValue = f3.Maximum - _datalist.Count;
+                    bar.BarValue = bar.Maximum - _datalist.Count;
                     UsbDataSend.DataList.Enqueue(_datalist.Dequeue());
                 }
                 

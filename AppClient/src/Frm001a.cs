@@ -145,8 +145,8 @@ namespace AppClient
             {
                 if (fmain.Name != "FrmMain")
                     continue;
-                FrmMain f2 = fmain as FrmMain;
-                f2.RefreshForm();
+                FrmMain main = fmain as FrmMain;
+                main.RefreshForm();
             }
         }
 

@@ -157,8 +157,8 @@ namespace AppClient
 
             // The stored Type byte is used as an index into hltpList. A value past the list end
             // throws.
-            string _hltype = hltpList[(int)CSysMess.Dm.HpList[_chn].Type];
-            string _lltype = hltpList[(int)CSysMess.Dm.LpList[_chn].Type];
+            string _hltype = hltpList[CSysMess.Dm.HpList[_chn].Type];
+            string _lltype = hltpList[CSysMess.Dm.LpList[_chn].Type];
 
             string[] _h = _hltype.Split('_');
             string[] _l = _lltype.Split('_');
@@ -205,8 +205,8 @@ namespace AppClient
 
         public void RefreshFc()
         {
-            string _hltype = hltpList[(int)CSysMess.Dm.HpList[_chn].Type];
-            string _lltype = hltpList[(int)CSysMess.Dm.LpList[_chn].Type];
+            string _hltype = hltpList[CSysMess.Dm.HpList[_chn].Type];
+            string _lltype = hltpList[CSysMess.Dm.LpList[_chn].Type];
             string[] _h = _hltype.Split('_');
             string[] _l = _lltype.Split('_');
 
@@ -646,7 +646,7 @@ namespace AppClient
             }
 
             // Valids[id] == 1 marks a slot already in use, so overwriting it asks first.
-            if (CSysMess.Dm.PstInfo.Valids[_id] == (byte)1)
+            if (CSysMess.Dm.PstInfo.Valids[_id] == 1)
             {
                 if (AppCommon.ShowYesNoQuestion("M0010") != DialogResult.Yes) return;
             }
@@ -749,8 +749,7 @@ namespace AppClient
                 if (f.Name != "FrmMain") continue;
                 else
                 {
-                    FrmMain _f = f as FrmMain;
-                    return _f;
+                    return f as FrmMain;
                 }
             }
             return null;

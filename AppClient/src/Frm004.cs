@@ -749,19 +749,16 @@ namespace AppClient
         }
         /// <summary>
         /// Here side is the last field of the item name, which fc_Click stores as Spk for these
-        /// groups. Fc is the Spk already used by another row. Example: another row with Spk 4
+        /// groups. usedSpk is the Spk already used by another row. Example: another row with Spk 4
         /// closes choices 7 and 6. This method only disables; nothing here re-enables an item.
         /// </summary>
-        private void SetLimit(ToolStripMenuItem pitem,byte Fc)
+        private void SetLimit(ToolStripMenuItem pitem,byte usedSpk)
         {
             foreach(ToolStripMenuItem item in pitem.DropDownItems)
             {
                 string[] arr = item.Name.Split('_');
-                byte spk = byte.Parse(arr[1]);
-                byte sit = byte.Parse(arr[2]);
                 byte side = byte.Parse(arr[3]);
-                string title = item.Text;
-                switch (Fc)
+                switch (usedSpk)
                 {
                     case 4://高频
                         if (side == 7 || side == 6)
@@ -803,18 +800,18 @@ namespace AppClient
             int index = 0;
             _datalist.Clear();
             byte[] datalist = null;
-            byte TmpInt = byte.Parse(_chn.Replace("Out", ""));
+            byte chId = byte.Parse(_chn.Replace("Out", ""));
             // For each channel the queue gets the out-mode frame, then the high-pass and low-pass
             // frames (only when SpkSetDt has a row for the new Spk), then the mix default.
             // Example: 8 channels that all match give 32 frames, so the bar starts at 0 of 32.
             foreach (string key in CSysMess.Dm.HpList.Keys)
             {
-                TmpInt= byte.Parse(key.Replace("Out", ""));
+                chId= byte.Parse(key.Replace("Out", ""));
                 CSysMess.Dm.OutModeList[key].Site =Convert.ToByte( sites[index]);
                 CSysMess.Dm.OutModeList[key].Side = Convert.ToByte ( sides[index]);
                 CSysMess.Dm.OutModeList[key].Spk = Convert.ToByte(spks[index]);
                 // The bulk paths pass false and queue each built frame themselves.
-                AmFunBuild.OutModeSet(CSysMess.Dm.DevInfo.ProId, TmpInt, CSysMess.Dm.OutModeList[key], false, ref datalist);
+                AmFunBuild.OutModeSet(CSysMess.Dm.DevInfo.ProId, chId, CSysMess.Dm.OutModeList[key], false, ref datalist);
                 _datalist.Enqueue(datalist);
                 DataRow[] ros = AppCommon.SpkSetDt.Select("spk='" + CSysMess.Dm.OutModeList[key].Spk + "'");
                 if (ros.Length != 0)
@@ -825,9 +822,9 @@ namespace AppClient
                     CSysMess.Dm.LpList[key].Type = Convert.ToByte(ros[0]["ls"].ToString());
                     CSysMess.Dm.LpList[key].Bypass = Convert.ToByte(ros[0]["lbp"].ToString());
                     CSysMess.Dm.LpList[key].Fc = Convert.ToUInt16(ros[0]["lp"].ToString());
-                    AmFunBuild.ChHpSet(CSysMess.Dm.DevInfo.ProId, 0, TmpInt, CSysMess.Dm.HpList[key], false, ref datalist);
+                    AmFunBuild.ChHpSet(CSysMess.Dm.DevInfo.ProId, 0, chId, CSysMess.Dm.HpList[key], false, ref datalist);
                     _datalist.Enqueue(datalist);
-                    AmFunBuild.ChLpSet(CSysMess.Dm.DevInfo.ProId, 0, TmpInt, CSysMess.Dm.LpList[key], false, ref datalist);
+                    AmFunBuild.ChLpSet(CSysMess.Dm.DevInfo.ProId, 0, chId, CSysMess.Dm.LpList[key], false, ref datalist);
                     _datalist.Enqueue(datalist);
                 }
                 datalist = AppCommon.SetMixDefault(key);
@@ -856,12 +853,11 @@ namespace AppClient
                 return;
             _datalist.Clear();
             byte[] datalist = null;
-            byte TmpInt = byte.Parse(_chn.Replace("Out", ""));
-            int index = 0;
+            byte chId = byte.Parse(_chn.Replace("Out", ""));
             // Each channel queues four frames, in this order: mix, high-pass, low-pass, out mode.
             foreach (string key in CSysMess.Dm.HpList.Keys)
             {
-                TmpInt = byte.Parse(key.Replace("Out", ""));
+                chId = byte.Parse(key.Replace("Out", ""));
                 CSysMess.Dm.HpList[key].Type = 1;
                 CSysMess.Dm.HpList[key].Bypass = 1;
                 CSysMess.Dm.HpList[key].Fc = 20;
@@ -872,11 +868,11 @@ namespace AppClient
                 {
                     CSysMess.Dm.MixList[key][key1].Gain = 0;
                 }
-                AmFunBuild.MixSet(CSysMess.Dm.DevInfo.ProId, TmpInt, CSysMess.Dm.MixList[key], false, ref datalist);
+                AmFunBuild.MixSet(CSysMess.Dm.DevInfo.ProId, chId, CSysMess.Dm.MixList[key], false, ref datalist);
                 _datalist.Enqueue(datalist);
-                AmFunBuild.ChHpSet(CSysMess.Dm.DevInfo.ProId, 0, TmpInt, CSysMess.Dm.HpList[key], false, ref datalist);
+                AmFunBuild.ChHpSet(CSysMess.Dm.DevInfo.ProId, 0, chId, CSysMess.Dm.HpList[key], false, ref datalist);
                 _datalist.Enqueue(datalist);
-                AmFunBuild.ChLpSet(CSysMess.Dm.DevInfo.ProId, 0, TmpInt, CSysMess.Dm.LpList[key], false, ref datalist);
+                AmFunBuild.ChLpSet(CSysMess.Dm.DevInfo.ProId, 0, chId, CSysMess.Dm.LpList[key], false, ref datalist);
                 _datalist.Enqueue(datalist);
                 CSysMess.Dm.OutModeList[key].Site = 0;
                 CSysMess.Dm.OutModeList[key].Side = 0;
@@ -888,9 +884,8 @@ namespace AppClient
                 ros[0]["Side"] = 0;
                 ros[0]["Spk"] = 0;
                 ros[0]["text"] = AppCommon.SetOutName(0,0,0);
-                AmFunBuild.OutModeSet(CSysMess.Dm.DevInfo.ProId, TmpInt, CSysMess.Dm.OutModeList[key], false, ref datalist);
+                AmFunBuild.OutModeSet(CSysMess.Dm.DevInfo.ProId, chId, CSysMess.Dm.OutModeList[key], false, ref datalist);
                 _datalist.Enqueue(datalist);
-                index++;
             }
             ClearLink();
             AppCommon.RefreshOutMode();
@@ -941,13 +936,11 @@ namespace AppClient
         private FrmMain FindMain()
         {
             // Matches forms by Name and returns null when FrmMain is not open.
-            FormCollection fc = Application.OpenForms;
-            foreach (Form fm in fc)
+            foreach (Form fm in Application.OpenForms)
             {
                 if (fm.Name != "FrmMain")
                     continue;
-                FrmMain frm = fm as FrmMain;
-                return frm;
+                return fm as FrmMain;
             }
             return null;
         }

@@ -37,7 +37,7 @@ namespace AppClient
             Invoke((MethodInvoker)(() =>
             {
                 // Only replies with this command id carry the input level; all others are ignored.
-                if (comId != 8195) return;
+                if (comId != 0x2003) return;
                 // Levels are stored in hundredths of a dB, e.g. 1234 is shown as 12.34 dB.
                 upText_Src_Gain.Value = CSysMess.Dm.Levels.Values[_src] / 100.0f;
             }));

@@ -21,7 +21,7 @@ namespace AppClient
         private DevFactory _fac = new DevFactory();
 
         private Queue<byte[]> _datalist = new Queue<byte[]>();
-        private ushort proid = (ushort)61959;
+        private ushort proid = 61959;
         private int page = 1;
 
         private bool _isRead = false;
@@ -111,8 +111,8 @@ namespace AppClient
                 string iMac = ComputerMess.GetMacAddress();
                 if (CSysMess.SystemSet.Mac != iMac)//第一次启动，需增加设备文本路径和语言设置
                 {
-                    string x = System.Globalization.CultureInfo.InstalledUICulture.Name; //当前系统语言环境
-                    CSysMess.SystemSet.SysLang = x == "zh-CN" ? "L001" : "L003";
+                    string uiCulture = System.Globalization.CultureInfo.InstalledUICulture.Name; //当前系统语言环境
+                    CSysMess.SystemSet.SysLang = uiCulture == "zh-CN" ? "L001" : "L003";
 
                     CSysMess.SysLang = CSysMess.SystemSet.SysLang;
                     CSysMess.SystemSet.Mac = iMac;
@@ -223,10 +223,10 @@ namespace AppClient
 
             InitiOutTable();
 
-            btn_Dc.Visible = CSysMess.Dm.DevInfo.ProId == (ushort)61964;
+            btn_Dc.Visible = CSysMess.Dm.DevInfo.ProId == 61964;
 
-            ts_Learn.Visible = CSysMess.Dm.DevInfo.ProId == (ushort)61964;
-            ts_Learn.Enabled = CSysMess.Dm.DevInfo.ProId == (ushort)61964;
+            ts_Learn.Visible = CSysMess.Dm.DevInfo.ProId == 61964;
+            ts_Learn.Enabled = CSysMess.Dm.DevInfo.ProId == 61964;
         }
 
         /// <summary>
@@ -375,7 +375,7 @@ namespace AppClient
             {
                 if (UsbDataSend.UsbPort == null || UsbDataSend.UsbPort.SpecifiedDevice == null)
                 {
-                    bool ok = UsbDataSend.USBConect();
+                    UsbDataSend.USBConect();
                 }
 
                 UsbDataSend.DataList.Clear();
@@ -429,12 +429,12 @@ namespace AppClient
                             _datalist = AppCommon.GetDevAllData(0);
 
                             AppCommon.SetBar(this);
-                            FrmBar frm = this.Controls["FrmBar"] as FrmBar;
-                            frm.Maximum = _datalist.Count;
+                            FrmBar bar = this.Controls["FrmBar"] as FrmBar;
+                            bar.Maximum = _datalist.Count;
 
                             _isRead = true;
                             UsbDataSend.DataList.Enqueue(_datalist.Dequeue());
-                            frm.BarValue += 1;
+                            bar.BarValue += 1;
                         }
                     }
                     else //接收数据
@@ -651,22 +651,22 @@ namespace AppClient
         {
             if (AppCommon.ShowYesNoQuestion("M0002") != DialogResult.Yes) return;
             if (!CSysMess.Dm.Online) return;
-            FrmBar f2 = null;
+            FrmBar bar = null;
             if (this.Controls.ContainsKey("FrmBar"))
             {
-                f2 = this.Controls["FrmBar"] as FrmBar;
+                bar = this.Controls["FrmBar"] as FrmBar;
             }
             else
             {
-                f2 = new FrmBar();
-                f2.ProStyle = FrmBar.Style.ProcessBar;
-                f2.TopLevel = false;
-                f2.FormBorderStyle = FormBorderStyle.None;
-                f2.Show();
-                f2.Top = (this.Height - f2.Height) / 2;
-                f2.Left = (this.Width - f2.Width) / 2;
-                this.Controls.Add(f2);
-                f2.BringToFront();
+                bar = new FrmBar();
+                bar.ProStyle = FrmBar.Style.ProcessBar;
+                bar.TopLevel = false;
+                bar.FormBorderStyle = FormBorderStyle.None;
+                bar.Show();
+                bar.Top = (this.Height - bar.Height) / 2;
+                bar.Left = (this.Width - bar.Width) / 2;
+                this.Controls.Add(bar);
+                bar.BringToFront();
             }
 
             byte presetId = 1;
@@ -679,7 +679,7 @@ namespace AppClient
             {
                 _datalist.Enqueue(dataList.Dequeue());
             }
-            f2.Maximum = _datalist.Count;
+            bar.Maximum = _datalist.Count;
             CSysMess.Dm.PstInfo.Current = presetId;
 
             _isRead = true;
@@ -733,8 +733,7 @@ namespace AppClient
             }
             catch (Exception ex)
             {
-                string str = ex.ToString();
-                AppCommon.ShowTips(str);
+                AppCommon.ShowTips(ex.ToString());
             }
         }
 
@@ -763,8 +762,7 @@ namespace AppClient
                     byte[] datas = new byte[fs.Length];
                     fs.Read(datas, 0, (int)fs.Length);
                     fs.Close();
-                    object obj1 = ObjHelper.DeserializeObject(datas);
-                    _fac = (DevFactory)obj1;
+                    _fac = (DevFactory)ObjHelper.DeserializeObject(datas);
 
                     if (CSysMess.Dm.DevInfo.ProId != _fac.ProId) return;
                     if (AppCommon.ShowYesNoQuestion("M0005") != DialogResult.Yes) return;
@@ -823,7 +821,7 @@ namespace AppClient
 
             Queue<byte[]> dataList = new Queue<byte[]>();
             this._datalist.Clear();
-            int data = 0;
+            int presetCount = 0;
             for (byte presetId = 2; presetId < CSysMess.Dm.PstInfo.Valids.Length; presetId++)
             {
                 if (CSysMess.Dm.PstInfo.Valids[presetId] != 1) continue;
@@ -832,7 +830,7 @@ namespace AppClient
                     dataList = AppCommon.GetDevPresetData(presetId);
                     this._presetId = presetId;
                 }
-                data++;
+                presetCount++;
             }
             if (dataList.Count == 0)
             {
@@ -843,14 +841,14 @@ namespace AppClient
             while (dataList.Count > 0) this._datalist.Enqueue(dataList.Dequeue()); //第一个预设
 
             AppCommon.SetBar(this);
-            FrmBar f2 = this.Controls["FrmBar"] as FrmBar;
-            f2.Maximum = _datalist.Count * data;
+            FrmBar bar = this.Controls["FrmBar"] as FrmBar;
+            bar.Maximum = _datalist.Count * presetCount;
 
             _isRead = true;
             _isSave = true;
             UsbDataSend.DataList.Clear();
             UsbDataSend.DataList.Enqueue(_datalist.Dequeue());
-            f2.BarValue = 1;
+            bar.BarValue = 1;
         }
 
         /// <summary>
@@ -875,8 +873,7 @@ namespace AppClient
                     byte[] datas = new byte[fs.Length];
                     fs.Read(datas, 0, (int)fs.Length);
                     fs.Close();
-                    object obj1 = ObjHelper.DeserializeObject(datas);
-                    _fac = (DevFactory)obj1;
+                    _fac = (DevFactory)ObjHelper.DeserializeObject(datas);
                     if (CSysMess.Dm.DevInfo.ProId != _fac.ProId) return;
 
                     string oldPw = CSysMess.Dm.DevPw.GetPw();
@@ -951,7 +948,6 @@ namespace AppClient
                 frm.Lang = CSysMess.SystemSet.SysLang;
                 frm.ShowDialog();
                 frm.Dispose();
-                bool ok = frm.DialogResult == DialogResult.OK;
 
                 frm.Dispose();
                 UsbDataSend.SendStart();

@@ -248,7 +248,7 @@ namespace AppClient
             {
                 _tickFrequency = value;
                 // Scaled like the value: 5 becomes 500 positions, one tick every 5.0 units.
-                tBar.TickFrequency = Convert.ToInt32(_tickFrequency * 100);
+                tBar.TickFrequency = _tickFrequency * 100;
             }
         }
         /// <summary>
@@ -262,7 +262,7 @@ namespace AppClient
             {
                 _smallTickFrequency = value;
                 // Passed through unscaled, unlike TickFrequency.
-                tBar.SmallTickFrequency = Convert.ToInt32(_smallTickFrequency);
+                tBar.SmallTickFrequency = _smallTickFrequency;
             }
         }
         /// <summary>
@@ -674,7 +674,6 @@ namespace AppClient
             // = 3 and tracker 6x9. Convert.ToInt32 rounds 6.5 to even, and the height keeps the
             // 13:18 ratio.
             float sizex = this.Width / X;
-            float sizey = this.Height / Y;
             tBar.TrackLineHeight = Convert.ToInt32(theight * sizex);
             tBar.TrackerSize = new Size(Convert.ToInt32(tsize.Width * sizex), Convert.ToInt32(tsize.Width * sizex * tsize.Height / tsize.Width));
             // Re-centres each child vertically after the resize.

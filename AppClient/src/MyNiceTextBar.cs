@@ -204,9 +204,9 @@ namespace AppClient
             {
                
                 this._delayValue = value;
-                float ttt = _delayValue / 100;
-                ttt = AppCommon.MsToOther(ttt, this.DelayUnit);
-                upText_Delay.Value = ttt;
+                float shown = _delayValue / 100;
+                shown = AppCommon.MsToOther(shown, this.DelayUnit);
+                upText_Delay.Value = shown;
 
             }
         }
@@ -782,8 +782,7 @@ namespace AppClient
         /// </summary>
         private void upText_Delay_ValueChanged(object sender, EventArgs e)
         {
-            float temp = upText_Delay.Value;
-            temp = AppCommon.OtherToMs(upText_Delay.Value, DelayUnit);
+            float temp = AppCommon.OtherToMs(upText_Delay.Value, DelayUnit);
             if (this._delayValue == temp * 100) return;
             this._delayValue = temp *100;
             if (DelayValueChanged != null)
@@ -892,12 +891,12 @@ namespace AppClient
                     // Small ticks are drawn only below the top edge. This trims the last, partial
                     // interval, where the range does not divide evenly, for example the 100 left
                     // over above 1400.
-                    if (ytemp - (float)dy * j > drawRect.Top)
+                    if (ytemp - dy * j > drawRect.Top)
                     {
                         g.DrawLine(myPen, smallX,
-                            ytemp - (float)dy * j,
+                            ytemp - dy * j,
                             smallX + 8f,
-                            ytemp - (float)dy * j);
+                            ytemp - dy * j);
                     }
                 }
             }
@@ -914,7 +913,6 @@ namespace AppClient
             // the line height becomes 12, and the thumb becomes 30 wide and 30×20/15 = 40 high.
             // The thumb height is derived from its width, so its 15:20 shape is kept.
             float nw = this.Width / X;
-            float nh = this.Height / Y;
             tBar.TrackLineHeight = Convert.ToInt32(theight * nw);
             tBar.TrackerSize = new Size(Convert.ToInt32(tsize.Width * nw), Convert.ToInt32(tsize.Width * nw * tsize.Height / tsize.Width));
         }

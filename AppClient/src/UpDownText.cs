@@ -5,10 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
 using System.Drawing.Drawing2D;
-using System.Reflection.Emit;
-using System.Xml.Serialization;
-using System.Runtime.CompilerServices;
-using System.Diagnostics.CodeAnalysis;
 using WinCtls;
 namespace AppClient
 {
@@ -302,8 +298,8 @@ namespace AppClient
         [Category("附加属性")]
         public virtual HorizontalAlignment TextAlign
         {
-            get { return ((TextBox)txt).TextAlign; }
-            set { ((TextBox)txt).TextAlign = value; }
+            get { return txt.TextAlign; }
+            set { txt.TextAlign = value; }
         }
         /// <summary>
         /// 控件的前景色
@@ -318,7 +314,7 @@ namespace AppClient
             set
             {
                 base.ForeColor = value;
-                ((Control)txt).ForeColor = base.ForeColor;
+                txt.ForeColor = base.ForeColor;
             }
         }
         /// <summary>
@@ -355,8 +351,8 @@ namespace AppClient
         [Category("附加属性")]
         public virtual string[] Lines
         {
-            get { return ((TextBoxBase)txt).Lines; }
-            set { ((TextBoxBase)txt).Lines = value; }
+            get { return txt.Lines; }
+            set { txt.Lines = value; }
         }
         bool _readOnly = false;
         [Description("指示控件是否只读")]
@@ -367,15 +363,15 @@ namespace AppClient
             set 
             {
                 _readOnly = value;
-                ((TextBoxBase)txt).ReadOnly = _readOnly;
+                txt.ReadOnly = _readOnly;
             }
         }
         [Description("文本框的颜色")]
         [Category("附加属性")]
         public virtual Color BaseColor
         {
-            get { return ((Control)txt).BackColor; }
-            set { ((Control)txt).BackColor = value; }
+            get { return txt.BackColor; }
+            set { txt.BackColor = value; }
         }
         RoundStyle _roundStyle = RoundStyle.All;
         [DefaultValue(typeof(RoundStyle), "1")]
@@ -492,16 +488,16 @@ namespace AppClient
             UpdateStyles();
             // This image is drawn only when DrawBorderImage is set.
             _borderImage = Properties.Resources.normal;
-            ((Control)txt).TextChanged += new EventHandler(txt_TextChanged);
-            ((Control)txt).SizeChanged += new EventHandler(txt_SizeChanged);
-            ((Control)txt).MouseWheel += new MouseEventHandler(txt_MouseWheel);
-            ((Control)txt).KeyDown += new KeyEventHandler(txt_KeyDown);
-            ((Control)txt).Validated += new EventHandler(txt_Validated);
-            ((Control)txt).GotFocus += new EventHandler(txt_GotFocus);
-            ((Control)txt).LostFocus += new EventHandler(txt_LostFocus);
+            txt.TextChanged += new EventHandler(txt_TextChanged);
+            txt.SizeChanged += new EventHandler(txt_SizeChanged);
+            txt.MouseWheel += new MouseEventHandler(txt_MouseWheel);
+            txt.KeyDown += new KeyEventHandler(txt_KeyDown);
+            txt.Validated += new EventHandler(txt_Validated);
+            txt.GotFocus += new EventHandler(txt_GotFocus);
+            txt.LostFocus += new EventHandler(txt_LostFocus);
             txt.Click += new EventHandler(txt_Click);
-            ((Control)txt).MouseDown += new MouseEventHandler(txt_MouseDown);
-            ((Control)txt).TabStopChanged += new EventHandler(txt_TabStopChanged);
+            txt.MouseDown += new MouseEventHandler(txt_MouseDown);
+            txt.TabStopChanged += new EventHandler(txt_TabStopChanged);
             // 200 ms is both the delay before repeating starts and the first repeat interval.
             tm.Interval = 200;
             tm.Enabled = false;
@@ -532,46 +528,46 @@ namespace AppClient
             {
                 if (_showUpDown)
                 {
-                    ((Control)txt).Left = 2;
+                    txt.Left = 2;
                     // Height is forced to the text box height plus 6. Setting it re-enters SetSize
                     // through OnSizeChanged; the second pass computes the same height, so the two
                     // calls settle.
-                    this.Height = ((Control)txt).Height + 6;
-                    ((Control)txt).Top = (this.Height - ((Control)txt).Height) / 2 + 1;
-                    ((Control)txt).Width = this.Width - this.Height - 4;
+                    this.Height = txt.Height + 6;
+                    txt.Top = (this.Height - txt.Height) / 2 + 1;
+                    txt.Width = this.Width - this.Height - 4;
 
                     // Worked example: a 121-wide control with a 14-high text box gets Height 20
                     // and text box top 4. The text box is 97 wide with its right edge at 99.
                     // RectUp starts at x 102 and is 19 wide and 10 high, and RectDown is the 10
                     // pixels below it. The button column is as wide as the control is high.
-                    RectText = new Rectangle(0, 0, ((Control)txt).Right + 3, this.Height + 1);
-                    RectUp = new Rectangle(((Control)txt).Right + 3, 0, this.Width - ((Control)txt).Right - 3, this.Height / 2);
-                    RectDown = new Rectangle(((Control)txt).Right + 3, RectUp.Bottom, this.Width - ((Control)txt).Right - 3, this.Height - RectUp.Height);
+                    RectText = new Rectangle(0, 0, txt.Right + 3, this.Height + 1);
+                    RectUp = new Rectangle(txt.Right + 3, 0, this.Width - txt.Right - 3, this.Height / 2);
+                    RectDown = new Rectangle(txt.Right + 3, RectUp.Bottom, this.Width - txt.Right - 3, this.Height - RectUp.Height);
                 }
                 else if (_showDownButton)
                 {
-                    ((Control)txt).Left = 2;
-                    this.Height = ((Control)txt).Height + 6;
-                    ((Control)txt).Top = (this.Height - ((Control)txt).Height) / 2 + 1;
-                    ((Control)txt).Width = this.Width - this.Height - 4;
+                    txt.Left = 2;
+                    this.Height = txt.Height + 6;
+                    txt.Top = (this.Height - txt.Height) / 2 + 1;
+                    txt.Width = this.Width - this.Height - 4;
 
-                    RectText = new Rectangle(0, 0, ((Control)txt).Right + 3, this.Height + 1);
-                    RectDropDown = new Rectangle(((Control)txt).Right + 1, 0, this.Width - ((Control)txt).Right - 1, this.Height);
+                    RectText = new Rectangle(0, 0, txt.Right + 3, this.Height + 1);
+                    RectDropDown = new Rectangle(txt.Right + 1, 0, this.Width - txt.Right - 1, this.Height);
                 }
                 else
                 {
-                    ((Control)txt).Left = 2;
-                    ((Control)txt).Top = (this.Height - ((Control)txt).Height) / 2;
-                    ((Control)txt).Width = this.Width - 4;
+                    txt.Left = 2;
+                    txt.Top = (this.Height - txt.Height) / 2;
+                    txt.Width = this.Width - 4;
 
                     RectText = new Rectangle(0, 0, this.Width, this.Height);
                 }
             }
             else
             {
-                ((Control)txt).Width = this.Width - 4;
-                ((Control)txt).Left = 1;
-                ((Control)txt).Top = (this.Height - ((Control)txt).Height) / 2 + 1;
+                txt.Width = this.Width - 4;
+                txt.Left = 1;
+                txt.Top = (this.Height - txt.Height) / 2 + 1;
             }
         }
         /// <summary>
@@ -579,8 +575,8 @@ namespace AppClient
         /// </summary>
         public void SetFocus()
         {
-            ((Control)txt).Focus();
-            ((TextBoxBase)txt).SelectAll();
+            txt.Focus();
+            txt.SelectAll();
         }
         /// <summary>
         /// 控件鼠标按下事件，在向上下调整的按钮上点击调整数值
@@ -925,16 +921,16 @@ namespace AppClient
             string format = "0.".PadRight(_places + 2, '0');
             // Commas and apostrophes are accepted as decimal marks and turned into '.', because
             // parsing uses the invariant culture.
-            string ssss = ((Control)txt).Text.Replace(',', '.').Replace('\'', '.');
+            string input = txt.Text.Replace(',', '.').Replace('\'', '.');
             // The unit is removed before parsing, so "-12,5dB" reads as -12.5.
             if (_unit != "")
             {
-                ssss = ssss.Replace(_unit, "").Replace(',', '.').Replace('\'', '.');
+                input = input.Replace(_unit, "").Replace(',', '.').Replace('\'', '.');
             }
             float newvalue = _value;
             try
             {
-                newvalue = float.Parse(ssss, culture);
+                newvalue = float.Parse(input, culture);
             }
             catch
             {
@@ -971,11 +967,11 @@ namespace AppClient
         {
             // Orange text marks editing; txt_LostFocus puts ForeColor back.
             if (_readOnly) return;
-            ((Control)txt).ForeColor = Color.FromArgb(255, 126, 0);
+            txt.ForeColor = Color.FromArgb(255, 126, 0);
             // The unit is stripped while editing, so the user types only the number.
             if (_unit != "")
             {
-                ((Control)txt).Text = ((Control)txt).Text.Replace(_unit, "");
+                txt.Text = txt.Text.Replace(_unit, "");
             }
             this.OnGotFocus(e);
         }
@@ -988,16 +984,16 @@ namespace AppClient
         {
             if (_readOnly) return;
             tm.Enabled = false;
-            ((Control)txt).ForeColor = ForeColor;
+            txt.ForeColor = ForeColor;
             // Reset so that the next click after refocusing selects all the text again.
             clickNum = 0;
             // Removing the unit and then appending it leaves exactly one unit at the end. An empty
             // box stays empty.
-            if (((Control)txt).Text != "")
+            if (txt.Text != "")
             {
                 if (_unit != "")
                 {
-                    ((Control)txt).Text = ((Control)txt).Text.Replace(_unit, "") + _unit;
+                    txt.Text = txt.Text.Replace(_unit, "") + _unit;
                 }
             }
             this.OnLostFocus(e);
@@ -1086,11 +1082,10 @@ namespace AppClient
         void txt_KeyDown(object sender, KeyEventArgs e)
         {
             if (_readOnly) return;
-            int keyValue = e.KeyValue;
             float v = _value;
-            switch (keyValue)
+            switch (e.KeyCode)
             {
-                case 38://UP
+                case Keys.Up:
                     if (Value + _upDownKeyIncrement <= _maxValue)
                     {
                         v += _upDownKeyIncrement;
@@ -1100,11 +1095,11 @@ namespace AppClient
                         v = _maxValue;
                     }
                     break;
-                case 37://Left
+                case Keys.Left:
                     // Shift+Tab moves focus to the previous control.
                     SendKeys.Send("+{TAB}");
                     break;
-                case 40://Down
+                case Keys.Down:
                     if (Value - _upDownKeyIncrement >= _minValue)
                     {
                         v -= _upDownKeyIncrement;
@@ -1114,14 +1109,14 @@ namespace AppClient
                         v = _minValue;
                     }
                     break;
-                case 39://Right
+                case Keys.Right:
                     SendKeys.Send("{TAB}");
                     break;
-                case 13://Enter
+                case Keys.Enter:
                     // Enter parses the text the same way txt_Validated does, clamps it, and writes
                     // the number back without the unit.
                     string format = "0.".PadRight(_places + 2, '0');
-                    string s = ((Control)txt).Text.Replace(',', '.').Replace('\'', '.');
+                    string s = txt.Text.Replace(',', '.').Replace('\'', '.');
                     if (_unit != "") s = s.Replace(_unit, "").Replace(',', '.').Replace('\'', '.');
                     try
                     {
@@ -1134,7 +1129,7 @@ namespace AppClient
                     }
                     if (v > _maxValue) v = _maxValue;
                     if (v < _minValue) v = _minValue;
-                    ((Control)txt).Text = v.ToString(format);
+                    txt.Text = v.ToString(format);
                     // Focus goes to the hidden tb first, so the text box loses focus and
                     // txt_LostFocus adds the unit back. Tab then moves on from there.
                     tb.Select();
