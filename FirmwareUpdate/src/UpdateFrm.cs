@@ -21,7 +21,7 @@ namespace FirmwareUpdate
         private ushort proId;
 
         /// <summary>
-        /// 是否已经退出程序
+        /// 由主程序打开：关闭时只关闭本窗体，不退出程序
         /// </summary>
         public bool ExitApp { get; set; }
         /// <summary>
@@ -95,7 +95,6 @@ namespace FirmwareUpdate
                 }
                 else
                 {
-                    DataSet ds;
                     // With no language chosen, the installed UI culture decides: zh-CN gives L001,
                     // any other culture gives L003.
                     if (CCommon.LangType == null || CCommon.LangType == "")
@@ -107,7 +106,7 @@ namespace FirmwareUpdate
                     // settings and table 1 the language strings.
                     ReadXmlTable(path);
 
-                    ds = new DataSet();
+                    DataSet ds = new DataSet();
                     ds.ReadXml(path);
                     dt = ds.Tables[0];
                     CCommon.LangDt = ds.Tables[1];
@@ -199,22 +198,21 @@ namespace FirmwareUpdate
                 txt_BinPath.Text = path;
                 _binData = null;
 
-                using (FileStream fs = System.IO.File.Open(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+                using (FileStream fs = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
                     byte[] Head = new byte[16];
                     // The file starts with a fixed 16-byte header that precedes the firmware data.
                     fs.Read(Head, 0, Head.Length);
-                    byte[] temp = new byte[2] { Head[0], Head[1] };
                     // BitConverter uses the machine's byte order, which is little-endian on
                     // Windows.
-                    proId = BitConverter.ToUInt16(temp, 0);
+                    proId = BitConverter.ToUInt16(Head, 0);
 
                     // The payload is everything after the header; only this part is split into
                     // blocks.
-                    byte[] b = new byte[fs.Length - 16];
+                    byte[] payload = new byte[fs.Length - 16];
                     fs.Position = 16;
-                    fs.Read(b, 0, b.Length);
-                    _binData = b;
+                    fs.Read(payload, 0, payload.Length);
+                    _binData = payload;
                 }
             }
             catch (Exception)
@@ -267,18 +265,16 @@ namespace FirmwareUpdate
         {
             try
             {
-                OpenFileDialog _t = new OpenFileDialog();
-                _t.DefaultExt = "bin";
-                _t.Filter = "Files(*.bin)|*.bin";
-                _t.Multiselect = false;
+                OpenFileDialog dialog = new OpenFileDialog();
+                dialog.DefaultExt = "bin";
+                dialog.Filter = "Files(*.bin)|*.bin";
+                dialog.Multiselect = false;
 
-                if (_t.ShowDialog() == DialogResult.Cancel) return;
-
-                string FilePath = _t.FileName;
+                if (dialog.ShowDialog() == DialogResult.Cancel) return;
 
                 // Saves the chosen file into config.xml so it is reloaded on the next start.
-                dt.Rows[0]["filepath"] = FilePath;
-                dt.Rows[0]["filename"] = _t.SafeFileName;
+                dt.Rows[0]["filepath"] = dialog.FileName;
+                dt.Rows[0]["filename"] = dialog.SafeFileName;
                 ReadBinMess();
 
                 string path = Application.StartupPath + "\\config.xml";
@@ -339,10 +335,10 @@ namespace FirmwareUpdate
             wa.AskEnd = 0xAA;
             wa.PresetErase = 1;
             wa.Size = (ushort)_binData.Length;
-            byte[] asklist = BuildFrame.BuildAsk(wa, proId);
+            byte[] frame = BuildFrame.BuildAsk(wa, proId);
             // Only the start ask is sent here. The block frames are built when the device first
             // answers.
-            UsbDataSend.DevFrameList.Enqueue(asklist);      
+            UsbDataSend.DevFrameList.Enqueue(frame);      
         }
 
         /// <summary>
@@ -400,8 +396,8 @@ namespace FirmwareUpdate
                     wa.AskEnd = 0xAA;
                     wa.PresetErase = 1;
                     wa.Size = (ushort)_binData.Length;
-                    byte[] asklist = BuildFrame.BuildAsk(wa, proId);
-                    UsbDataSend.DevFrameList.Enqueue(asklist);
+                    byte[] frame = BuildFrame.BuildAsk(wa, proId);
+                    UsbDataSend.DevFrameList.Enqueue(frame);
                 }
             }));
         }
@@ -459,16 +455,16 @@ namespace FirmwareUpdate
 
                         // Rounds up to whole blocks. Example: 1300 bytes gives 1300/512 = 2 with
                         // remainder 276, so 3 blocks.
-                        int BlockSize = _binData.Length / 512;
-                        if (_binData.Length % 512 != 0) BlockSize += 1;
+                        int blockCount = _binData.Length / 512;
+                        if (_binData.Length % 512 != 0) blockCount += 1;
 
                         W_Ask wa = new W_Ask();
                         wa.AskEnd = 0xAA;
                         wa.PresetErase = 1;
-                        wa.Size = (ushort)BlockSize;
-                        byte[] asklist = BuildFrame.BuildAsk(wa, proId);
-                        _tempList.Enqueue(asklist);
-                        for (int i = 0; i < BlockSize; i++)
+                        wa.Size = (ushort)blockCount;
+                        byte[] frame = BuildFrame.BuildAsk(wa, proId);
+                        _tempList.Enqueue(frame);
+                        for (int i = 0; i < blockCount; i++)
                         {
                             byte[] BlockBuff = new byte[512];
                             // The last block copies only the bytes that remain; the rest of its
@@ -477,19 +473,19 @@ namespace FirmwareUpdate
                             W_Block wb = new W_Block();
                             wb.BlockDatas = BlockBuff;
                             wb.CurrentNum = (ushort)(i + 1);
-                            wb.Size = (ushort)BlockSize;
-                            asklist = BuildFrame.BuildBlock(wb, proId);
-                            _tempList.Enqueue(asklist);
+                            wb.Size = (ushort)blockCount;
+                            frame = BuildFrame.BuildBlock(wb, proId);
+                            _tempList.Enqueue(frame);
                         }
 
                         // The end ask (0x55) follows the last block. Queue order is start ask,
                         // blocks 1..n, end ask.
-                        W_Ask wa1 = new W_Ask();
-                        wa1.AskEnd = 0x55;
-                        wa1.PresetErase = 1;
-                        wa1.Size = (ushort)_binData.Length;
-                        asklist = BuildFrame.BuildAsk(wa1, proId);
-                        _tempList.Enqueue(asklist);                        
+                        W_Ask endAsk = new W_Ask();
+                        endAsk.AskEnd = 0x55;
+                        endAsk.PresetErase = 1;
+                        endAsk.Size = (ushort)_binData.Length;
+                        frame = BuildFrame.BuildAsk(endAsk, proId);
+                        _tempList.Enqueue(frame);                        
                         // Sends the queued start ask; each later reply sends the next frame.
                         UsbDataSend.DevFrameList.Enqueue(_tempList.Dequeue());
                     }
@@ -517,7 +513,7 @@ namespace FirmwareUpdate
             // Only the first dropped file is used.
             string filePath = ((Array)e.Data.GetData(DataFormats.FileDrop)).GetValue(0).ToString();
             string dirPath = Path.GetDirectoryName(filePath);
-            string fileName = filePath.Replace((dirPath + "\\"), "");
+            string fileName = filePath.Replace(dirPath + "\\", "");
             // Accepts any name that contains ".bin" anywhere, not only as the extension.
             if (!fileName.Contains(".bin"))
             {
@@ -528,7 +524,7 @@ namespace FirmwareUpdate
             txt_BinPath.Text = filePath;
 
             dt.Rows[0]["filepath"] = filePath;
-            dt.Rows[0]["filename"] = filePath.Replace((dirPath + "\\"), "");
+            dt.Rows[0]["filename"] = fileName;
             ReadBinMess();
 
             string path = Application.StartupPath + "\\config.xml";
